@@ -1,0 +1,8 @@
+namespace Fenratra.Core.Models.ECharts
+{
+    public class ChartModel
+    {
+        public string ChartId { get; set; }
+        public string Title { get; set; }
+    }
+}

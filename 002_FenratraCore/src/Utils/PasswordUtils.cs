@@ -1,0 +1,10 @@
+namespace Fenratra.Core.Utils
+{
+    public static class PasswordUtils
+    {
+        public static string GeneratePassword(int length = 8)
+        {
+            return "dummypassword";
+        }
+    }
+}

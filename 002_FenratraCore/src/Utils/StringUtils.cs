@@ -1,0 +1,30 @@
+using System;
+using System.Text.RegularExpressions;
+
+namespace Fenratra.Core.Utils
+{
+    public static class StringUtils
+    {
+        public static string WildcardToRegex(string wildcardPattern, bool addBeginEnd = true)
+        {
+            // Regex.Escape turns ? and * into \? and \*, which are then replaced with . and .*.
+            // Example: "*.txt" becomes ^.*\.txt$.
+            string regex = Regex.Escape(wildcardPattern).Replace(@"\?", ".").Replace(@"\*", ".*");
+            if (addBeginEnd)
+            {
+                regex = "^" + regex + "$";
+            }
+
+            return regex;
+        }
+        /// <summary>
+        /// Case-insensitive by default. Without the begin and end anchors, the pattern may match
+        /// anywhere in value.
+        /// </summary>
+        public static bool IsMatchWildcard(string wildcardPattern, string value, RegexOptions regexOptions = RegexOptions.IgnoreCase, bool addBeginEnd = true)
+        {
+            var regex = WildcardToRegex(wildcardPattern, addBeginEnd);
+            return Regex.IsMatch(value, regex, regexOptions);
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using PaddleOCRSharp;
+using System;
+using System.Drawing;
+using System.Threading.Tasks;
+
+namespace BravaTor.Utils
+{
+    /// <summary>
+    /// PaddleOcrSharp实例
+    /// </summary>
+    public static class OcrUtils
+    {
+        private static PaddleOCREngine _engine;
+        /// <summary>
+        /// 获取PaddleOcrSharp实例
+        /// </summary>
+        /// <returns></returns>
+        private static PaddleOCREngine GetEngine()
+        {
+            // Lazy creation with no lock, so two threads calling at once can each build an engine.
+            if (_engine == null)
+            {
+                OCRParameter oCRParameter = new OCRParameter();
+
+                //初始化Ocr引擎
+                _engine = new PaddleOCREngine(null, oCRParameter);
+            }
+            return _engine;
+        }
+
+        /// <summary>
+        /// 异步识别图像中的文本
+        /// </summary>
+        /// <param name="img"></param>
+        /// <returns></returns>
+        public static async Task<OCRResult> DetectTextAsync(Image img)
+        {
+            return await Task.Run(() =>
+            {
+                return DetectText(img);
+            });
+        }
+
+        /// <summary>
+        /// 识别图像中的文本
+        /// </summary>
+        /// <param name="img"></param>
+        /// <returns></returns>
+        public static OCRResult DetectText(Image img)
+        {
+            // Every call shares the single cached engine; Dispose makes the next call build a
+            // fresh one.
+            return GetEngine().DetectText(img);
+        }
+
+        /// <summary>
+        /// 释放资源
+        /// </summary>
+        public static void Dispose()
+        {
+            _engine?.Dispose();
+            // Cleared so a later DetectText rebuilds the engine rather than using a disposed one.
+            _engine = null;
+        }
+    }
+}

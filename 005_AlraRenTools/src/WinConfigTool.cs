@@ -1,0 +1,128 @@
+using System.Windows.Forms;
+using ZendaDex.Com.ObdevikControls;
+
+namespace AlraRen.Tools
+{
+    public partial class WinConfigTool : BaseToolPage
+    {
+        public WinConfigTool()
+        {
+            InitializeComponent();
+            // Assigned after InitializeComponent so this title replaces any text the designer
+            // sets.
+            lblTitle.Text = @"Win10/11系统配置优化工具";
+        }
+
+        /// <summary>
+        /// Exposes the coloured header panel to BaseToolPage.
+        /// </summary>
+        public override Panel HeadPanel => panelHeader;
+
+        #region 组件设计器生成的代码
+
+        /// <summary>
+        /// 释放资源
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            lblTitle = new Label();
+            panelHeader = new Panel();
+            panelBody = new Panel();
+            gbWin11ContextMenu = new GroupBox();
+            button1 = new Button();
+            button2 = new Button();
+            panelHeader.SuspendLayout();
+            panelBody.SuspendLayout();
+            gbWin11ContextMenu.SuspendLayout();
+            SuspendLayout();
+            // 
+            // lblTitle
+            // 
+            lblTitle.BackColor = System.Drawing.Color.Transparent;
+            lblTitle.Dock = DockStyle.Left;
+            lblTitle.Font = new System.Drawing.Font("Microsoft YaHei UI", 13.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+            lblTitle.ForeColor = System.Drawing.Color.White;
+            lblTitle.Location = new System.Drawing.Point(4, 5);
+            lblTitle.Name = "lblTitle";
+            lblTitle.Size = new System.Drawing.Size(512, 45);
+            lblTitle.TabIndex = 0;
+            lblTitle.Text = "Win10/11系统配置优化工具";
+            lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panelHeader
+            // 
+            panelHeader.BackColor = System.Drawing.SystemColors.HotTrack;
+            panelHeader.Controls.Add(lblTitle);
+            panelHeader.Dock = DockStyle.Top;
+            panelHeader.Location = new System.Drawing.Point(0, 0);
+            panelHeader.Name = "panelHeader";
+            panelHeader.Padding = new Padding(4, 5, 4, 5);
+            panelHeader.Size = new System.Drawing.Size(1177, 55);
+            panelHeader.TabIndex = 1;
+            // 
+            // panelBody
+            // 
+            panelBody.Controls.Add(gbWin11ContextMenu);
+            panelBody.Dock = DockStyle.Fill;
+            panelBody.Location = new System.Drawing.Point(0, 55);
+            panelBody.Name = "panelBody";
+            panelBody.Size = new System.Drawing.Size(1177, 698);
+            panelBody.TabIndex = 4;
+            // 
+            // gbWin11ContextMenu
+            // 
+            gbWin11ContextMenu.Controls.Add(button2);
+            gbWin11ContextMenu.Controls.Add(button1);
+            gbWin11ContextMenu.Location = new System.Drawing.Point(13, 6);
+            gbWin11ContextMenu.Name = "gbWin11ContextMenu";
+            gbWin11ContextMenu.Size = new System.Drawing.Size(554, 209);
+            gbWin11ContextMenu.TabIndex = 0;
+            gbWin11ContextMenu.TabStop = false;
+            gbWin11ContextMenu.Text = "调整Win11系统配置";
+            // 
+            // button1
+            // 
+            button1.Location = new System.Drawing.Point(19, 40);
+            button1.Name = "button1";
+            button1.Size = new System.Drawing.Size(164, 47);
+            button1.TabIndex = 0;
+            button1.Text = "恢复经典右键菜单";
+            button1.UseVisualStyleBackColor = true;
+            // 
+            // button2
+            // 
+            button2.Location = new System.Drawing.Point(300, 40);
+            button2.Name = "button2";
+            button2.Size = new System.Drawing.Size(235, 52);
+            button2.TabIndex = 1;
+            button2.Text = "恢复Win11默认右键菜单设置";
+            button2.UseVisualStyleBackColor = true;
+            // 
+            // WinConfigTool
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            AutoScaleMode = AutoScaleMode.Font;
+            BackColor = System.Drawing.Color.White;
+            Controls.Add(panelBody);
+            Controls.Add(panelHeader);
+            Name = "WinConfigTool";
+            Size = new System.Drawing.Size(1177, 753);
+            panelHeader.ResumeLayout(false);
+            panelBody.ResumeLayout(false);
+            gbWin11ContextMenu.ResumeLayout(false);
+            ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
