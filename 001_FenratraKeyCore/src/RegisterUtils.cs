@@ -1,7 +1,6 @@
 using System.Text;
 using Fenratra.AliYun;
 using Fenratra.Core.Win;
-using Fenratra.KeyCore.Entity;
 
 namespace Fenratra.KeyCore
 {

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Microsoft.Win32;
 using ZendaDex.Com.ObdevikControls;
 
 namespace AlraRen.Tools
@@ -17,6 +18,27 @@ namespace AlraRen.Tools
         /// Exposes the coloured header panel to BaseToolPage.
         /// </summary>
         public override Panel HeadPanel => panelHeader;
+
+        /// <summary>
+        /// Win11右键菜单对应的注册表项（当前用户）
+        /// </summary>
+        public const string Win11ContextMenuKey = @"Software\Classes\CLSID\{86ca1aa0-34aa-4e8b-a509-50c905bae2a2}";
+
+        private void button1_Click(object sender, System.EventArgs e)
+        {
+            // InprocServer32 的默认值为空时，Win11 显示经典右键菜单
+            using (var key = Registry.CurrentUser.CreateSubKey(Win11ContextMenuKey + @"\InprocServer32"))
+            {
+                key.SetValue("", "");
+            }
+            StatusTips.Text = "已恢复经典右键菜单，重启资源管理器后生效。";
+        }
+
+        private void button2_Click(object sender, System.EventArgs e)
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(Win11ContextMenuKey, false);
+            StatusTips.Text = "已恢复Win11默认右键菜单设置，重启资源管理器后生效。";
+        }
 
         #region 组件设计器生成的代码
 
@@ -97,6 +119,7 @@ namespace AlraRen.Tools
             button1.TabIndex = 0;
             button1.Text = "恢复经典右键菜单";
             button1.UseVisualStyleBackColor = true;
+            button1.Click += button1_Click;
             // 
             // button2
             // 
@@ -106,6 +129,7 @@ namespace AlraRen.Tools
             button2.TabIndex = 1;
             button2.Text = "恢复Win11默认右键菜单设置";
             button2.UseVisualStyleBackColor = true;
+            button2.Click += button2_Click;
             // 
             // WinConfigTool
             // 
@@ -122,6 +146,14 @@ namespace AlraRen.Tools
             ResumeLayout(false);
 
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private Label lblTitle;
+        private Panel panelHeader;
+        private Panel panelBody;
+        private GroupBox gbWin11ContextMenu;
+        private Button button1;
+        private Button button2;
 
         #endregion
     }

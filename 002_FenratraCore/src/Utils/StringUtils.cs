@@ -26,5 +26,21 @@ namespace Fenratra.Core.Utils
             var regex = WildcardToRegex(wildcardPattern, addBeginEnd);
             return Regex.IsMatch(value, regex, regexOptions);
         }
+
+        /// <summary>
+        /// 左起取指定长度的字符串，长度超过时返回整个字符串。
+        /// </summary>
+        public static string Left(this string str, int length)
+        {
+            return str.Substring(0, Math.Min(length, str.Length));
+        }
+
+        /// <summary>
+        /// 右起取指定长度的字符串，长度超过时返回整个字符串。
+        /// </summary>
+        public static string Right(this string str, int length)
+        {
+            return str.Substring(str.Length - Math.Min(length, str.Length));
+        }
     }
 }

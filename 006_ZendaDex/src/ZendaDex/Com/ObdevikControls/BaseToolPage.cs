@@ -51,7 +51,7 @@ public class BaseToolPage : UserControl
 
         // Without a VIP licence the page is disabled and the status bar names the tool; the check
         // runs on every show, not just the first.
-        if (!Utils.HtbGlobalData.SoftwareKeyInfo.IsVip)
+        if (Utils.HtbGlobalData.SoftwareKeyInfo?.IsVip != true)
         {
             Enabled = false;
             StatusTips.Text = $"{ToolName} -- 此工具为专业版功能，需要购买授权后才可以使用。";

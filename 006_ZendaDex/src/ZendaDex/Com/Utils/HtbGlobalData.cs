@@ -1,6 +1,4 @@
 using Fenratra.KeyClient;
-using Fenratra.KeyClient.Model;
-using Fenratra.KeyClient.Model.Response;
 using Fenratra.KeyCore;
 using ZendaDex.Com.Constants;
 

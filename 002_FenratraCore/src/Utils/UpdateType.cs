@@ -1,0 +1,12 @@
+namespace Fenratra.Core.Utils
+{
+    /// <summary>
+    /// 更新类型
+    /// </summary>
+    public enum UpdateType
+    {
+        Insert,
+        Update,
+        Delete
+    }
+}
