@@ -1,5 +1,4 @@
 using Fenratra.Core.Utils;
-using Fenratra.WinForm.Utils;
 using BravaTor.tools.ComRenameRules;
 using ZendaDex.Com.Constants;
 using ZendaDex.Com.ObdevikControls;

@@ -29,7 +29,7 @@ namespace BravaTor.tools
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CheckDuplicationPage));
+            System.ComponentModel.ComponentResourceManager resources = new BravaTor.Properties.Resources();
             panelTop = new System.Windows.Forms.Panel();
             panel4 = new System.Windows.Forms.Panel();
             chkIncludeSubDir = new System.Windows.Forms.CheckBox();
@@ -120,7 +120,7 @@ namespace BravaTor.tools
             txtFileNamePattern.Location = new System.Drawing.Point(124, 59);
             txtFileNamePattern.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             txtFileNamePattern.Name = "txtFileNamePattern";
-            txtFileNamePattern.PlaceholderText = "过滤查找对象文件";
+            // txtFileNamePattern.PlaceholderText = "过滤查找对象文件"; (net48 的 TextBox 没有 PlaceholderText)
             txtFileNamePattern.Size = new System.Drawing.Size(970, 27);
             txtFileNamePattern.TabIndex = 3;
             txtFileNamePattern.Text = "*";
@@ -140,7 +140,7 @@ namespace BravaTor.tools
             txtSrcDirectory.Location = new System.Drawing.Point(124, 12);
             txtSrcDirectory.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             txtSrcDirectory.Name = "txtSrcDirectory";
-            txtSrcDirectory.PlaceholderText = "查找重复文件的目录";
+            // txtSrcDirectory.PlaceholderText = "查找重复文件的目录"; (net48 的 TextBox 没有 PlaceholderText)
             txtSrcDirectory.Size = new System.Drawing.Size(806, 27);
             txtSrcDirectory.TabIndex = 1;
             // 

@@ -228,7 +228,7 @@ partial class FileListPage {
             txtPath.Location = new Point(137, 12);
             txtPath.Margin = new Padding(4, 5, 4, 5);
             txtPath.Name = "txtPath";
-            txtPath.PlaceholderText = "希望获取文件清单的文件夹路径";
+            // txtPath.PlaceholderText = "希望获取文件清单的文件夹路径"; (net48 的 TextBox 没有 PlaceholderText)
             txtPath.Size = new Size(884, 27);
             txtPath.TabIndex = 2;
             // 
@@ -285,7 +285,7 @@ partial class FileListPage {
             txtFileList.Margin = new Padding(3, 4, 3, 4);
             txtFileList.Multiline = true;
             txtFileList.Name = "txtFileList";
-            txtFileList.PlaceholderText = "指定目录下的文件清单将显示在这里。";
+            // txtFileList.PlaceholderText = "指定目录下的文件清单将显示在这里。"; (net48 的 TextBox 没有 PlaceholderText)
             txtFileList.ReadOnly = true;
             txtFileList.ScrollBars = ScrollBars.Both;
             txtFileList.Size = new Size(1167, 349);

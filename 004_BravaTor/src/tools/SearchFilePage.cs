@@ -631,12 +631,12 @@ public partial class SearchFilePage : BaseToolPage
 
         // Removing "\r" lets both CRLF and LF text split into lines.
         var lineArr = txt.Replace("\r", "")
-            .Split("\n", StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            .Split("\n", StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim());
         foreach (var line in lineArr)
         {
             // Without RemoveEmptyEntries, a line starting with a comma yields an empty path, which
             // matches nothing and is skipped.
-            var strArr = line.Split(",", StringSplitOptions.TrimEntries);
+            var strArr = line.Split(",").Select(x => x.Trim()).ToArray();
             if (File.Exists(strArr[0]))
             {
                 AddToFileList(new FileInfo(strArr[0]));

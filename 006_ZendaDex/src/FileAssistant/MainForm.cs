@@ -1,4 +1,6 @@
 using AlraRen.Tools;
+using BravaTor;
+using BravaTor.tools;
 using FileAssistant.FenratraControls;
 using ZendaDex.Com.Constants;
 using ZendaDex.Com.ObdevikControls;
@@ -19,6 +21,12 @@ namespace FileAssistant
             InitializeComponent();
             Text = Constant.SoftwareName;
 
+            AddToolGroup("文件工具",
+                ("批量文件改名", new ComRenamePage()),
+                ("查找重复文件", new CheckDuplicationPage()),
+                ("获取文件清单", new FileListPage()),
+                ("监控文件夹变化", new FileSystemWatcherPage()),
+                ("快速文件搜索", new SearchFilePage()));
             AddToolGroup("系统工具",
                 ("Win10/11系统配置", new WinConfigTool()));
             tvMenu.ExpandAll();

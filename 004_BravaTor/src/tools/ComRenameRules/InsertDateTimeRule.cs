@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using ZendaDex.Com.MyWinform;
 using static BravaTor.Utils.StringUtils;
 
 namespace BravaTor.tools.ComRenameRules

@@ -1,0 +1,80 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace BravaTor.tools;
+
+/// <summary>
+/// 搜索文件的条件。界面绑定的属性变化时发出通知，在代码中改动也会显示到界面上。
+/// </summary>
+public class SearchFileOption : INotifyPropertyChanged
+{
+    private string _searchObjDirectory;
+    private bool _containSubDirectory = true;
+    private string _searchKeyWords;
+    private bool _matchCase;
+    private bool _matchPath;
+    private string _searchFileCtgr;
+
+    public event PropertyChangedEventHandler PropertyChanged;
+
+    /// <summary> 搜索的文件夹 </summary>
+    public string SearchObjDirectory { get => _searchObjDirectory; set => SetField(ref _searchObjDirectory, value); }
+
+    /// <summary> 包含子文件夹 </summary>
+    public bool ContainSubDirectory { get => _containSubDirectory; set => SetField(ref _containSubDirectory, value); }
+
+    /// <summary> 关键字，多个关键字以空白分隔 </summary>
+    public string SearchKeyWords { get => _searchKeyWords; set => SetField(ref _searchKeyWords, value); }
+
+    /// <summary> 区分大小写 </summary>
+    public bool MatchCase { get => _matchCase; set => SetField(ref _matchCase, value); }
+
+    /// <summary> 关键字匹配完整路径 </summary>
+    public bool MatchPath { get => _matchPath; set => SetField(ref _matchPath, value); }
+
+    /// <summary> 文件类型（选中的类型名称） </summary>
+    public string SearchFileCtgr { get => _searchFileCtgr; set => SetField(ref _searchFileCtgr, value); }
+
+    public bool SearchAll { get; set; }
+    public bool SearchDoc { get; set; }
+    public bool SearchAudio { get; set; }
+    public bool SearchPicture { get; set; }
+    public bool SearchVideo { get; set; }
+    public bool SearchFolder { get; set; }
+    public bool SearchZip { get; set; }
+    public bool SearchProgram { get; set; }
+    public bool SearchEmptyFolder { get; set; }
+
+    /// <summary> 修改时间的范围，null 为不限 </summary>
+    public DateTime? UpdateTimeFrom { get; set; }
+    public DateTime? UpdateTimeTo { get; set; }
+
+    /// <summary> 文件大小的范围（字节），null 为不限 </summary>
+    public double? FileSizeFrom { get; set; }
+    public double? FileSizeTo { get; set; }
+
+    /// <summary> 关键字列表 </summary>
+    public string[] KeyWords => SearchKeyWords?.Split((char[])null, StringSplitOptions.RemoveEmptyEntries) ?? [];
+
+    /// <summary>
+    /// 所选文件类型的文件名模式
+    /// </summary>
+    public string[] GetSearchFileTypes()
+    {
+        string[] exts = SearchDoc ? ["doc", "docx", "xls", "xlsx", "ppt", "pptx", "pdf", "txt", "rtf", "csv", "md", "wps", "et", "dps"]
+            : SearchAudio ? ["mp3", "wav", "wma", "flac", "aac", "ogg", "m4a", "ape", "amr"]
+            : SearchPicture ? ["jpg", "jpeg", "png", "gif", "bmp", "tif", "tiff", "ico", "webp", "svg", "psd"]
+            : SearchVideo ? ["mp4", "avi", "mkv", "mov", "wmv", "flv", "rmvb", "rm", "mpg", "mpeg", "m4v", "3gp", "webm"]
+            : SearchZip ? ["zip", "rar", "7z", "tar", "gz", "bz2", "xz", "iso", "cab"]
+            : SearchProgram ? ["exe", "msi", "bat", "cmd", "com", "ps1", "vbs", "sh", "jar"]
+            : [];
+        return exts.Length == 0 ? ["*"] : exts.Select(x => "*." + x).ToArray();
+    }
+
+    private void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+    {
+        if (Equals(field, value)) return;
+        field = value;
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+}
