@@ -48,6 +48,7 @@ namespace BravaTor
                 ruleCtl.DeleteRule = () =>
                 {
                     panelRules.Controls.Remove(ruleCtl);
+                    resetRuleNo();
                     RenameFilesForDisplay();
                 };
 

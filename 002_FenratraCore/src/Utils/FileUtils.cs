@@ -15,7 +15,7 @@ namespace Fenratra.Core.Utils
         public static string ConvertToFileDisplaySize(double fileSize, int roundCount = 0)
         {
             FileSize fileSizeInfo = new(fileSize);
-            return fileSizeInfo.ToDisplaySize(0);
+            return fileSizeInfo.ToDisplaySize(roundCount);
         }
 
         /// <param name="fileNamePattern">Glob格式</param>

@@ -1,39 +1,40 @@
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
-
 namespace BravaTor.tools;
 
 /// <summary>
-/// 搜索文件的条件。界面绑定的属性变化时发出通知，在代码中改动也会显示到界面上。
+/// 搜索文件的条件。搜索路径改变时发出 SearchObjDirectoryChanged 通知，在代码中选择的文件夹也会显示到绑定的文本框上。
 /// </summary>
-public class SearchFileOption : INotifyPropertyChanged
+public class SearchFileOption
 {
     private string _searchObjDirectory;
-    private bool _containSubDirectory = true;
-    private string _searchKeyWords;
-    private bool _matchCase;
-    private bool _matchPath;
-    private string _searchFileCtgr;
 
-    public event PropertyChangedEventHandler PropertyChanged;
+    /// <summary> 搜索路径改变事件（数据绑定按“属性名+Changed”的约定监听） </summary>
+    public event EventHandler SearchObjDirectoryChanged;
 
     /// <summary> 搜索的文件夹 </summary>
-    public string SearchObjDirectory { get => _searchObjDirectory; set => SetField(ref _searchObjDirectory, value); }
+    public string SearchObjDirectory
+    {
+        get => _searchObjDirectory;
+        set
+        {
+            _searchObjDirectory = value;
+            SearchObjDirectoryChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
 
     /// <summary> 包含子文件夹 </summary>
-    public bool ContainSubDirectory { get => _containSubDirectory; set => SetField(ref _containSubDirectory, value); }
+    public bool ContainSubDirectory { get; set; } = true;
 
     /// <summary> 关键字，多个关键字以空白分隔 </summary>
-    public string SearchKeyWords { get => _searchKeyWords; set => SetField(ref _searchKeyWords, value); }
+    public string SearchKeyWords { get; set; }
 
     /// <summary> 区分大小写 </summary>
-    public bool MatchCase { get => _matchCase; set => SetField(ref _matchCase, value); }
+    public bool MatchCase { get; set; }
 
     /// <summary> 关键字匹配完整路径 </summary>
-    public bool MatchPath { get => _matchPath; set => SetField(ref _matchPath, value); }
+    public bool MatchPath { get; set; }
 
     /// <summary> 文件类型（选中的类型名称） </summary>
-    public string SearchFileCtgr { get => _searchFileCtgr; set => SetField(ref _searchFileCtgr, value); }
+    public string SearchFileCtgr { get; set; }
 
     public bool SearchAll { get; set; }
     public bool SearchDoc { get; set; }
@@ -69,12 +70,5 @@ public class SearchFileOption : INotifyPropertyChanged
             : SearchProgram ? ["exe", "msi", "bat", "cmd", "com", "ps1", "vbs", "sh", "jar"]
             : [];
         return exts.Length == 0 ? ["*"] : exts.Select(x => "*." + x).ToArray();
-    }
-
-    private void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-    {
-        if (Equals(field, value)) return;
-        field = value;
-        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }
