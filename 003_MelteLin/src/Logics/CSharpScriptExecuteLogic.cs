@@ -4,6 +4,7 @@ using System.Text;
 using NPOI.SS.UserModel;
 using NLog;
 using MelteLin.Utils;
+using MelteLin.Core.Com;
 using Microsoft.CodeAnalysis.Scripting;
 using Microsoft.CodeAnalysis.CSharp.Scripting;
 

@@ -67,7 +67,7 @@ public class ExcelCellDataUpdateLogic
                         foreach (var cellCfg in cellSettingGroup)
                         {
 
-                            if (cellCfg.ExcelArea == ExcelArea.CellValue)
+                            if (cellCfg.ExcelArea == ExcelArea.Cells)
                             {
 
                                 UpdateCellValue(formulaEvaluator, sheet, cellCfg);

@@ -59,7 +59,7 @@ namespace MelteLin.Tools {
             txtFileNamePattern.Location = new System.Drawing.Point(296, 36);
             txtFileNamePattern.Margin = new System.Windows.Forms.Padding(2);
             txtFileNamePattern.Name = "txtFileNamePattern";
-            txtFileNamePattern.PlaceholderText = "文件名关键字";
+            // txtFileNamePattern.PlaceholderText = "文件名关键字"; (net48 的 TextBox 没有 PlaceholderText)
             txtFileNamePattern.Size = new System.Drawing.Size(642, 23);
             txtFileNamePattern.TabIndex = 6;
             // 
@@ -83,7 +83,7 @@ namespace MelteLin.Tools {
             txtExcelDir.Location = new System.Drawing.Point(133, 8);
             txtExcelDir.Margin = new System.Windows.Forms.Padding(2);
             txtExcelDir.Name = "txtExcelDir";
-            txtExcelDir.PlaceholderText = "待打印文件路径";
+            // txtExcelDir.PlaceholderText = "待打印文件路径"; (net48 的 TextBox 没有 PlaceholderText)
             txtExcelDir.Size = new System.Drawing.Size(686, 23);
             txtExcelDir.TabIndex = 3;
             // 
@@ -234,7 +234,7 @@ namespace MelteLin.Tools {
             txtSheetName.Location = new System.Drawing.Point(296, 65);
             txtSheetName.Margin = new System.Windows.Forms.Padding(2);
             txtSheetName.Name = "txtSheetName";
-            txtSheetName.PlaceholderText = "工作表名关键字";
+            // txtSheetName.PlaceholderText = "工作表名关键字"; (net48 的 TextBox 没有 PlaceholderText)
             txtSheetName.Size = new System.Drawing.Size(642, 23);
             txtSheetName.TabIndex = 6;
             // 
@@ -265,7 +265,7 @@ namespace MelteLin.Tools {
             txtPdfSaveTo.Location = new System.Drawing.Point(338, 129);
             txtPdfSaveTo.Margin = new System.Windows.Forms.Padding(2);
             txtPdfSaveTo.Name = "txtPdfSaveTo";
-            txtPdfSaveTo.PlaceholderText = "PDF文件保存路径";
+            // txtPdfSaveTo.PlaceholderText = "PDF文件保存路径"; (net48 的 TextBox 没有 PlaceholderText)
             txtPdfSaveTo.Size = new System.Drawing.Size(600, 23);
             txtPdfSaveTo.TabIndex = 3;
             // 

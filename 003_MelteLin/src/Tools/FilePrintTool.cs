@@ -26,7 +26,7 @@ namespace MelteLin.Tools {
                 SourceFilesDirectory = txtExcelDir.Text,
                 FileNamePattern = this.txtFileNamePattern.Text,
                 ContainsSubDirectory = this.chkContainSubDir.Checked,
-                PrintType = this.rdoPrintToPdf.Checked ? PrintType.Pdf : PrintType.Printer,
+                PrintType = this.rdoPrintToPdf.Checked ? PrintType.Pdf : PrintType.Print,
                 PrintCount = Convert.ToInt32(this.nudCount.Value),
                 PrintSheetName = this.txtSheetName.Text,
                 PdfSaveToDirectory = this.txtPdfSaveTo.Text

@@ -7,7 +7,7 @@ namespace MelteLin.Utils
         /// <summary>
         /// 删除所选行
         /// </summary>
-        public static void RemoveSelectedRows(DataGridView dgv)
+        public static void RemoveSelectedRows(this DataGridView dgv)
         {
             // With nothing selected, the method returns without asking the user anything.
             if (dgv.SelectedRows.Count == 0)

@@ -102,7 +102,7 @@ public static partial class NPoiUtils
     /// </summary>
     public static IEnumerable<ICell> GetAllCells(this ISheet sheet)
     {
-        foreach (var row in sheet)
+        foreach (IRow row in sheet)
         {
             // LastCellNum is one past the last cell index and is -1 for a row with no cells, so
             // such rows contribute nothing; gaps come back from GetCell as null and are skipped.

@@ -5,7 +5,7 @@ namespace MelteLin.Utils;
 
 public static class OfficeFileUtils
 {
-    private static bool IsExcel(string fileName)
+    internal static bool IsExcel(string fileName)
     {
         var fileExtension = Path.GetExtension(fileName);
         // Only the extension is checked, case-insensitively; the file content is never inspected,

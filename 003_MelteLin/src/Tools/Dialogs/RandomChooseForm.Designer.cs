@@ -178,7 +178,7 @@ namespace MelteLin.Tools.Dialogs
             txtMainTitle.Dock = DockStyle.Top;
             txtMainTitle.Location = new Point(3, 23);
             txtMainTitle.Name = "txtMainTitle";
-            txtMainTitle.PlaceholderText = "请输入大标题";
+            // txtMainTitle.PlaceholderText = "请输入大标题"; (net48 的 TextBox 没有 PlaceholderText)
             txtMainTitle.Size = new Size(392, 27);
             txtMainTitle.TabIndex = 0;
             // 
