@@ -1,5 +1,6 @@
 using AlraRen.Tools;
 using FileAssistant.FenratraControls;
+using MelteLin.Tools;
 using ZendaDex.Com.Constants;
 using ZendaDex.Com.ObdevikControls;
 using ZendaDex.Com.Utils;
@@ -19,6 +20,13 @@ namespace FileAssistant
             InitializeComponent();
             Text = Constant.SoftwareName;
 
+            AddToolGroup("Excel工具",
+                ("文字搜索替换", new TextSearchTool()),
+                ("数据归集", new DataCollectTool()),
+                ("批量填表", new BatchFillInTool()),
+                ("批量执行扩展脚本", new ExecExtensionScriptTool()),
+                ("批量打印", new FilePrintTool()),
+                ("Excel编辑辅助", new EditAssistTool()));
             AddToolGroup("系统工具",
                 ("Win10/11系统配置", new WinConfigTool()));
             tvMenu.ExpandAll();
