@@ -202,6 +202,8 @@ namespace MelteLin.Logics
 
         public bool MergeSheetContentWithSameName { get; set; }
 
+        // Encoding 不能序列化为 json（EtkConfig 保存设置时）
+        [System.Text.Json.Serialization.JsonIgnore]
         public Encoding CsvEncoding { get; set; }
 
         /// <summary>

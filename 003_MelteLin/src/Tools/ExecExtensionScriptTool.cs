@@ -21,7 +21,7 @@ namespace MelteLin.Tools {
             LogBoxUtils.InitDefaultStyle(rtbDataUpdateLog);
 
             // This throws if the ExtensionScripts folder is missing under the startup path.
-            var files = Directory.GetFiles(Path.Combine(Application.StartupPath, "ExtensionScripts"), "*.csst", SearchOption.AllDirectories);
+            var files = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExtensionScripts"), "*.csst", SearchOption.AllDirectories);
             foreach (var scriptFilePath in files) {
                 var scriptFile = new FileInfo(scriptFilePath);
                 // The cell order must follow the column order. The full path goes in the hidden
