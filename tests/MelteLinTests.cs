@@ -157,4 +157,97 @@ public class MelteLinTests : IDisposable
         NPoiUtils.SaveDataToFile(data, saved);
         Assert.Equal("合计", CellText(saved, "一览", 0, 2));
     }
+
+    [Fact]
+    public void BatchFillInMakesOneFilePerListRow()
+    {
+        var list = Book("名单.xlsx", ("名单", [["编号", "姓名"], ["1", "张三"], ["2", "李四"]]));
+        var template = RichBook("模板.xlsx", "${Name}");
+        File.WriteAllText(Path.Combine(_dir, "模板.txt"), "你好，${Name}（${No}）");
+        var outDir = Directory.CreateDirectory(Path.Combine(_dir, "out")).FullName;
+        var page = Page<BatchFillInTool>();
+        Ctl<TextBox>(page, "txtListFile").Text = list;
+        Ctl<TextBox>(page, "txtListFileSheet").Text = "名单";
+        Ctl<TextBox>(page, "txtDetailFileTemplate").Text = template;
+        Ctl<TextBox>(page, "txtSaveToDirectory").Text = outDir;
+        Ctl<TextBox>(page, "txtSaveToFileName").Text = "${No}_${Name}.xlsx";
+        Ctl<DataGridView>(page, "dgvFillInFormConfig").Rows.Add("A", "No");
+        Ctl<DataGridView>(page, "dgvFillInFormConfig").Rows.Add("b", "Name");
+        var log = Ctl<RichTextBox>(page, "rtbLog");
+
+        var stdout = Console.Out;
+        try
+        {
+            LogBoxUtils.SetConsoleOutput(log);
+            BatchFillInLogic.GenerateDetailFiles((BatchFillInOption)Call(page, "GetOption"));
+            Ctl<TextBox>(page, "txtDetailFileTemplate").Text = Path.Combine(_dir, "模板.txt");
+            Ctl<TextBox>(page, "txtSaveToFileName").Text = "${No}.txt";
+            BatchFillInLogic.GenerateDetailFiles((BatchFillInOption)Call(page, "GetOption"));
+        }
+        finally
+        {
+            Console.SetOut(stdout);
+        }
+
+        var second = Path.Combine(outDir, "2_李四.xlsx");
+        Assert.Contains("创建表单文件：" + second, log.Text);
+        Assert.Equal("李四 cell", CellText(second, "李四表", 0, 1));
+        var sheet = NPoiUtils.OpenExcelFileForRead(second).GetSheetAt(0);
+        Assert.Equal("李四 shape", ((XSSFSimpleShape)sheet.GetAllShapes().Single()).Text);
+        Assert.Equal("李四 header", sheet.Header.Center);
+        Assert.Equal("李四 comment", sheet.GetCellComment(0, 0).String.String);
+        Assert.Equal("你好，张三（1）", File.ReadAllText(Path.Combine(outDir, "1.txt")));
+    }
+
+    [Fact]
+    public void ExtensionScriptRunsOnEveryMatchedWorkbook()
+    {
+        var a = Book("a.xlsx", ("S1", [["x"], ["y"]]), ("S2", [["z"]]));
+        Book("b.xlsx", ("S1", [["x"]]));
+        var page = Page<ExecExtensionScriptTool>();
+        var scripts = Ctl<DataGridView>(page, "dgvScriptFile");
+        Assert.Equal("添加工作表一览.csst", scripts.Rows[0].Cells[1].Value);
+        scripts.Rows[0].Selected = true;
+        Ctl<TextBox>(page, "txtExcelDir").Text = _dir;
+        Ctl<TextBox>(page, "txtFileNamePattern").Text = ".xlsx";
+        Ctl<ComboBox>(page, "cboFileMatchType").SelectedItem = FileMatchType.EndWithString;
+        var log = Ctl<RichTextBox>(page, "rtbDataUpdateLog");
+
+        RunHandler(page, "btnExecute_Click", () => log.Text.Contains("结束:" + a));
+        Assert.Contains("已添加工作表：工作表一览", log.Text);
+        Assert.Equal("S2", CellText(a, "工作表一览", 1, 0));
+        Assert.Equal("2", CellText(a, "工作表一览", 0, 1));
+    }
+
+    [Fact]
+    public void PrintExportsPdfPerWorkbookAndSheetAndPrintsThroughExcel()
+    {
+        Directory.CreateDirectory(Path.Combine(_dir, "src", "sub"));
+        var a = Book(Path.Combine("src", "a.xlsx"), ("S1", [["x"]]), ("汇总", [["y"]]));
+        Book(Path.Combine("src", "sub", "b.xlsx"), ("S1", [["x"]]));
+        var pdf = Path.Combine(_dir, "pdf");
+        var page = Page<FilePrintTool>();
+        var log = Ctl<RichTextBox>(page, "rtbLog");
+        Ctl<TextBox>(page, "txtExcelDir").Text = Path.Combine(_dir, "src");
+        Ctl<TextBox>(page, "txtFileNamePattern").Text = "xlsx";
+        Ctl<RadioButton>(page, "rdoPrintToPdf").Checked = true;
+        RunHandler(page, "btnPrint_Click", () => log.Text.Contains("请选择PDF文件保存目录。"));
+
+        Ctl<TextBox>(page, "txtPdfSaveTo").Text = pdf;
+        Ctl<ComboBox>(page, "cboSheetMatchType").SelectedItem = FileMatchType.UseWildcard;
+        RunHandler(page, "btnPrint_Click", () => log.Text.Contains("打印结束。"));
+        Assert.True(File.Exists(Path.Combine(pdf, "a.pdf")) && File.Exists(Path.Combine(pdf, "sub", "b.pdf")));
+
+        Ctl<ComboBox>(page, "cboSheetMatchType").SelectedItem = FileMatchType.StartWithString;
+        Ctl<TextBox>(page, "txtSheetName").Text = "s";
+        RunHandler(page, "btnPrint_Click", () => Directory.GetFiles(pdf, "*_S1.pdf", SearchOption.AllDirectories).Length == 2);
+        Assert.False(File.Exists(Path.Combine(pdf, "a_汇总.pdf")));
+
+        log.Clear();
+        Ctl<RadioButton>(page, "rdoPrint").Checked = true;
+        RunHandler(page, "btnPrint_Click", () => log.Text.Contains("打印结束。"));
+        Assert.Contains($"Excel stand-in: print {a} [S1] x1", log.Text);
+        Assert.Contains($"开始打印 文件：{a} 工作表：S1", log.Text);
+        Assert.DoesNotContain("汇总", log.Text);
+    }
 }

@@ -60,7 +60,8 @@ public class CSharpScriptExecuteLogic
         var excelFiles = EtkFileUtils.GetExcelFiles(option.ExcelDirectory, option.FileNamePattern, option.ContainsSubDirectory, false);
 
         var scriptOptions = ScriptOptions.Default
-                                .AddReferences(typeof(CSharpScriptUtils).Assembly, typeof(Console).Assembly, typeof(IWorkbook).Assembly)
+                                // net48 上 Roslyn 不会自动引用这些程序集所依赖的程序集（NPOI.OOXML、NLog），故一并引用
+                                .AddReferences(typeof(CSharpScriptUtils).Assembly, typeof(Console).Assembly, typeof(IWorkbook).Assembly, typeof(NPOI.XSSF.UserModel.XSSFWorkbook).Assembly, typeof(NLog.ILogger).Assembly)
                                 .AddImports("NPOI.SS.UserModel", "NPOI.XSSF.UserModel", "System", "System.Data", "System.Collections.Generic", "MelteLin.Core.Com");
 
         foreach (var file in excelFiles)
