@@ -5,10 +5,13 @@ using FileAssistant;
 using FileAssistant.FenratraControls;
 using MelteLin.Logics;
 using MelteLin.Tools;
+using MelteLin.Tools.Dialogs;
 using MelteLin.Utils;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using ZendaDex.Com.Utils;
+using Range = Microsoft.Office.Interop.Excel.Range;
 using ZendaDex.Com.ObdevikControls;
 
 namespace Toolbox.Tests;
@@ -249,5 +252,133 @@ public class MelteLinTests : IDisposable
         Assert.Contains($"Excel stand-in: print {a} [S1] x1", log.Text);
         Assert.Contains($"开始打印 文件：{a} 工作表：S1", log.Text);
         Assert.DoesNotContain("汇总", log.Text);
+    }
+
+    /// <summary> 对选中单元格执行编辑辅助工具的单元格函数（MsExcelCellDataUtils） </summary>
+    private static Range Do(string function, Range range, string param = null)
+    {
+        typeof(EditAssistTool).Assembly.GetType("MelteLin.Logics.MsExcelCellDataUtils").GetMethod(function)!.Invoke(null, [range, param]);
+        return range;
+    }
+
+    /// <summary> Excel 中选中的单元格（替身）：各行的值 </summary>
+    private static Range Grid(params object[][] rows) => new(rows.SelectMany((row, r) => row.Select((v, c) => new Range(r + 1, c + 1, v))));
+
+    private static Range Cells(params object[] values) => Grid(values);
+
+    private static object[] Values(Range range) => range.Cast<Range>().Select(c => c.Value2).ToArray();
+
+    private static object[] Colors(Range range) => range.Cast<Range>().Select(c => c.Interior.Color ?? c.Interior.Pattern).ToArray();
+
+    [Fact]
+    public void EditAssistMenusNeedExcelAndCellFunctionsChangeTheRange()
+    {
+        var page = Page<EditAssistTool>();
+        var items = page.Controls.Find("flowLayoutPanelMain", true).Single().Controls.OfType<DropdownMenu>()
+            .SelectMany(m => m.ContextMenuStrip.Items.OfType<ToolStripMenuItem>()).ToList();
+        Assert.Equal(34, items.Count);
+        items.ForEach(i => i.PerformClick()); // 没有运行中的 Excel：找不到选中单元格，什么也不做
+        page.DoDispose();
+
+        var text = Cells(" a B ", "x\ty z", 1.0);
+        Do("ToUpperCase", text);
+        Assert.Equal(new object[] { " A B ", "X\tY Z", 1.0 }, Values(text));
+        Do("ToLowerCase", text);
+        Do("TrimStart", text);
+        Assert.Equal("a b ", Values(text)[0]);
+        Do("TrimEnd", text);
+        Assert.Equal("a b", Values(text)[0]);
+        Do("TrimAllSpace", text);
+        Assert.Equal(new object[] { "ab", "xyz", 1.0 }, Values(text));
+
+        var numbers = Cells(3.14159, "42", "abc");
+        Do("ChangeRangeFormat", numbers, "@");
+        Assert.Equal(new object[] { "3.14159", "42", "abc" }, Values(numbers));
+        Do("ChangeRangeFormat", numbers, "General");
+        Assert.Equal(new object[] { 3.14159, 42.0, "abc" }, Values(numbers));
+        numbers.Cast<Range>().First().NumberFormat = "0.00";
+        Do("UpdateNumberScaleByDisplay", numbers);
+        Assert.Equal(3.14, Values(numbers)[0]);
+        var rank = Cells(5.0, 3.0, 5.0, "x");
+        Do("DisplayTheOrderOfNumber", rank);
+        Assert.Equal(new object[] { 2, 1, 2, null }, Values(rank));
+
+        var masks = Cells("13812345678");
+        Do("MaskPhoneNo", masks);
+        Do("MaskIdNo", rank = Cells("11010519491231002X"));
+        Assert.Equal(new object[] { "138****5678", "1101**********002X" }, Values(masks).Concat(Values(rank)));
+        var link = Cells("/data/报表.xlsx");
+        Do("ConvertDataToLink", link);
+        Assert.Equal("报表.xlsx", Values(link)[0]);
+        Assert.Equal("/data/报表.xlsx", link.Cast<Range>().Single().Hyperlinks.Single().Address);
+
+        var twoColumns = Grid([1.0, 1.0], [2.0, 3.0]);
+        Do("HighlightTwoDataDiff", twoColumns, "COLUMN.SAME");
+        Assert.Equal(new object[] { 255, 255, XlPatternNone, XlPatternNone }, Colors(twoColumns));
+        var twoRows = Grid([1.0, 2.0], [1.0, 3.0]);
+        Do("HighlightTwoDataDiff", twoRows, "ROW.DIFF");
+        Assert.Equal(new object[] { XlPatternNone, 255, XlPatternNone, 255 }, Colors(twoRows));
+        var same = Cells(1.0, 1.0, 2.0, 3.0, 3.0, 3.0);
+        Do("HighlightSelectionAreaCell", same, "SAME");
+        Assert.Equal(new object[] { 16776960, 16776960, null, 16750848, 16750848, 16750848 }, Colors(same));
+        var diff = Cells(1.0, 1.0, 2.0, 3.0, 3.0, 3.0);
+        Do("HighlightSelectionAreaCell", diff, "DIFF");
+        Assert.Equal(new object[] { 16776960, 16776960, 16750848, null, null, null }, Colors(diff));
+    }
+
+    private static readonly object XlPatternNone = Microsoft.Office.Interop.Excel.XlPattern.xlPatternNone;
+
+    [Fact]
+    public void IdNumberFunctionsUseTheRegionTable()
+    {
+        const string id = "11010519491231002X";
+        var results = new[] { "GetHomeTownById", "GetSexById", "GeBirthdayById", "GetAgeById" }.Select(f => Values(Do(f, Cells(id)))[0]);
+        var today = DateTime.Today;
+        Assert.Equal(new object[] { "北京市市辖区朝阳区", "女", "1949年12月31日", today.Year - 1950 + (today.Month == 12 && today.Day == 31 ? 1 : 0) }, results);
+
+        var check = Cells(id, "110105194912310021", "990105194912310028", "110105194913310028", "12345");
+        Do("CheckId", check);
+        Assert.Equal(new object[] { "正确", "校验码不一致。", "地区码不存在！", "出生日期错误！", "位数错误(5)" }, Values(check));
+        var old = Cells("110105491231002");
+        Do("MigrationIdFrom15To18", old);
+        Assert.Equal(id, Values(old)[0]);
+
+        var random = Cells(null, null, null);
+        Do("FillRandomIdNo", random);
+        Do("CheckId", random);
+        Assert.Equal(new object[] { "正确", "正确", "正确" }, Values(random));
+    }
+
+    [Fact]
+    public void RandomFillsShufflesAndPicks()
+    {
+        var names = Cells(new object[52]);
+        Do("FillRandomPeopleName", names);
+        var known = new StreamReader(typeof(HtbGlobalData).Assembly.GetManifestResourceStream("ZendaDex.Com.Datas.PeopleName")).ReadToEnd();
+        var picked = Values(names).Take(50).Cast<string>().ToList();
+        Assert.Equal(50, picked.Distinct().Count(n => known.Contains(n + "\n")));
+        Assert.Equal(new object[] { "**一次最多生成50个姓名**", null }, Values(names).Skip(50));
+        var phones = Cells(null, null);
+        Do("FillRandomMobilNo", phones);
+        Assert.All(Values(phones), p => Assert.Matches("^1[3-8][0-9]{9}$", (string)p));
+
+        var rows = Grid([1.0, "a"], [2.0, "b"], [3.0, "c"]);
+        Do("RandomChangeRowOrder", rows);
+        Assert.Equal(new[] { "1a", "2b", "3c" }, Values(rows).Select((x, i) => (x, i)).GroupBy(t => t.i / 2, t => t.x).Select(r => string.Concat(r)).OrderBy(r => r));
+        var columns = Grid([1.0, 2.0, 3.0], ["a", "b", "c"]);
+        Do("RandomChangeColumnOrder", columns);
+        var v = Values(columns);
+        Assert.Equal(new[] { "1a", "2b", "3c" }, Enumerable.Range(0, 3).Select(c => $"{v[c]}{v[c + 3]}").OrderBy(c => c));
+        var cells = Cells(1.0, 2.0, 3.0, 4.0);
+        Do("RandomChangeCellOrder", cells);
+        Assert.Equal(new object[] { 1.0, 2.0, 3.0, 4.0 }, Values(cells).OrderBy(x => x));
+
+        using var form = new RandomChooseForm { NameList = ["甲", "乙", "丙"] };
+        Ctl<NumericUpDown>(form, "nudPickNumber").Value = 2;
+        Call(form, "btnPick_Click", null, EventArgs.Empty);
+        Assert.Equal(("第1轮", 2), (Ctl<Label>(form, "lblPickTitle").Text, Ctl<Label>(form, "lblPickResult").Text.Split(' ').Length));
+        Call(form, "btnPick_Click", null, EventArgs.Empty);
+        Assert.Equal(("第2轮", 1, false), (Ctl<Label>(form, "lblPickTitle").Text, Ctl<Label>(form, "lblPickResult").Text.Split(' ').Length, Ctl<Button>(form, "btnPick").Enabled));
+        Assert.Equal(new[] { "第1轮被抽中", "第1轮被抽中", "第2轮被抽中" }, Ctl<DataGridView>(form, "dgvPickSource").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).OrderBy(s => s));
     }
 }
