@@ -185,6 +185,7 @@ public class MelteLinTests : IDisposable
             BatchFillInLogic.GenerateDetailFiles((BatchFillInOption)Call(page, "GetOption"));
             Ctl<TextBox>(page, "txtDetailFileTemplate").Text = Path.Combine(_dir, "模板.txt");
             Ctl<TextBox>(page, "txtSaveToFileName").Text = "${No}.txt";
+            Ctl<NumericUpDown>(page, "numericUpDown1").Value = 2; // 递增行数
             BatchFillInLogic.GenerateDetailFiles((BatchFillInOption)Call(page, "GetOption"));
         }
         finally
@@ -200,13 +201,14 @@ public class MelteLinTests : IDisposable
         Assert.Equal("李四 header", sheet.Header.Center);
         Assert.Equal("李四 comment", sheet.GetCellComment(0, 0).String.String);
         Assert.Equal("你好，张三（1）", File.ReadAllText(Path.Combine(outDir, "1.txt")));
+        Assert.False(File.Exists(Path.Combine(outDir, "2.txt")));
     }
 
     [Fact]
     public void ExtensionScriptRunsOnEveryMatchedWorkbook()
     {
         var a = Book("a.xlsx", ("S1", [["x"], ["y"]]), ("S2", [["z"]]));
-        Book("b.xlsx", ("S1", [["x"]]));
+        var b = Book("b.xlsx", ("S1", [["x"]]));
         var page = Page<ExecExtensionScriptTool>();
         var scripts = Ctl<DataGridView>(page, "dgvScriptFile");
         Assert.Equal("添加工作表一览.csst", scripts.Rows[0].Cells[1].Value);
@@ -216,7 +218,7 @@ public class MelteLinTests : IDisposable
         Ctl<ComboBox>(page, "cboFileMatchType").SelectedItem = FileMatchType.EndWithString;
         var log = Ctl<RichTextBox>(page, "rtbDataUpdateLog");
 
-        RunHandler(page, "btnExecute_Click", () => log.Text.Contains("结束:" + a));
+        RunHandler(page, "btnExecute_Click", () => log.Text.Contains("结束:" + a) && log.Text.Contains("结束:" + b));
         Assert.Contains("已添加工作表：工作表一览", log.Text);
         Assert.Equal("S2", CellText(a, "工作表一览", 1, 0));
         Assert.Equal("2", CellText(a, "工作表一览", 0, 1));
@@ -235,20 +237,25 @@ public class MelteLinTests : IDisposable
         Ctl<TextBox>(page, "txtFileNamePattern").Text = "xlsx";
         Ctl<RadioButton>(page, "rdoPrintToPdf").Checked = true;
         RunHandler(page, "btnPrint_Click", () => log.Text.Contains("请选择PDF文件保存目录。"));
+        void Print()
+        {
+            log.Clear();
+            RunHandler(page, "btnPrint_Click", () => log.Text.Contains("打印结束。"));
+        }
 
         Ctl<TextBox>(page, "txtPdfSaveTo").Text = pdf;
         Ctl<ComboBox>(page, "cboSheetMatchType").SelectedItem = FileMatchType.UseWildcard;
-        RunHandler(page, "btnPrint_Click", () => log.Text.Contains("打印结束。"));
+        Print();
         Assert.True(File.Exists(Path.Combine(pdf, "a.pdf")) && File.Exists(Path.Combine(pdf, "sub", "b.pdf")));
 
         Ctl<ComboBox>(page, "cboSheetMatchType").SelectedItem = FileMatchType.StartWithString;
         Ctl<TextBox>(page, "txtSheetName").Text = "s";
-        RunHandler(page, "btnPrint_Click", () => Directory.GetFiles(pdf, "*_S1.pdf", SearchOption.AllDirectories).Length == 2);
+        Print();
+        Assert.Equal(2, Directory.GetFiles(pdf, "*_S1.pdf", SearchOption.AllDirectories).Length);
         Assert.False(File.Exists(Path.Combine(pdf, "a_汇总.pdf")));
 
-        log.Clear();
         Ctl<RadioButton>(page, "rdoPrint").Checked = true;
-        RunHandler(page, "btnPrint_Click", () => log.Text.Contains("打印结束。"));
+        Print();
         Assert.Contains($"Excel stand-in: print {a} [S1] x1", log.Text);
         Assert.Contains($"开始打印 文件：{a} 工作表：S1", log.Text);
         Assert.DoesNotContain("汇总", log.Text);

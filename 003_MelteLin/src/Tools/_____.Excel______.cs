@@ -59,6 +59,7 @@ namespace MelteLin.Tools
                 ListFile = txtListFile.Text,
                 ListFileWorkSheetName = txtListFileSheet.Text,
                 ListFileDataStartRowNo = Convert.ToInt32(nudListFileStartRowNo.Value),
+                ListFileDataRowNoStepIncrese = Convert.ToInt32(numericUpDown1.Value),
                 DetailFileTemplate = txtDetailFileTemplate.Text,
                 SaveToDirectory = txtSaveToDirectory.Text,
                 SaveToFileNamePattern = txtSaveToFileName.Text,
@@ -91,6 +92,7 @@ namespace MelteLin.Tools
             // The start-row control only accepts values from 1 to 999999999, so whatever is
             // assigned here must fall in that range.
             nudListFileStartRowNo.Value = config?.ListFileDataStartRowNo ?? 0;
+            numericUpDown1.Value = config?.ListFileDataRowNoStepIncrese ?? 1;
             txtDetailFileTemplate.Text = config?.DetailFileTemplate;
             txtSaveToDirectory.Text = config?.SaveToDirectory;
             txtSaveToFileName.Text = config?.SaveToFileNamePattern;
