@@ -7,12 +7,11 @@ using MelteLin.Logics;
 using MelteLin.Tools;
 using MelteLin.Tools.Dialogs;
 using MelteLin.Utils;
-using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using ZendaDex.Com.ObdevikControls;
 using ZendaDex.Com.Utils;
 using Range = Microsoft.Office.Interop.Excel.Range;
-using ZendaDex.Com.ObdevikControls;
 
 namespace Toolbox.Tests;
 
