@@ -41,7 +41,7 @@ namespace MelteLin.Logics
             }
             catch (Exception exp)
             {
-                logger.Info("合并失败：" + exp.Message);
+                logger.Info("拆分失败：" + exp.Message);
                 logger.Error(exp);
             }
         }

@@ -77,9 +77,9 @@ namespace MelteLin.Logics
             {
                 try
                 {
-                    // The read workbook must be fully loaded before FileMode.Create truncates the
-                    // same file, or the content is lost.
-                    using var workbook = ClosedXmlUtils.OpenExcelFileForRead(mFile);
+                    // The workbook is read from a copy in memory: saving copies the source it was
+                    // loaded from, and FileMode.Create has already emptied the file.
+                    using var workbook = new ClosedXML.Excel.XLWorkbook(new MemoryStream(File.ReadAllBytes(mFile)));
                     ClosedXmlUtils.UpdateFileProperties(workbook, option.PropertyValues);
                     using var stream = new FileStream(mFile, FileMode.Create);
                     workbook.SaveAs(stream);

@@ -78,7 +78,7 @@ namespace MelteLin.Logics {
                     }
 
                     // 在NPOI中如果需要修改并保存文件时，必须将文件读取为文件流
-                    using FileStream wfile = new FileStream(file, FileMode.Open);
+                    using FileStream wfile = new FileStream(file, FileMode.Create);
                     // 赋值后写入新Excel文件
                     copyDesBook.Write(wfile, false);
                     // The target is written back over its own path only after all rules have run;
@@ -124,8 +124,11 @@ namespace MelteLin.Logics {
                 if (srcCell.CellType == CellType.Formula) {
                     desCell.SetCellFormula(srcCell.CellFormula);
                 }
+                else if (srcCell.CellType == CellType.Numeric) {
+                    desCell.SetCellValue(srcCell.NumericCellValue);
+                }
                 else {
-                    // Non-formula values are copied as their text form.
+                    // Other values are copied as their text form.
                     desCell.SetCellValue(srcCell.GetValueAsString());
                 }
                 // The source cell type is set after the value, so the target cell ends with the
@@ -143,9 +146,10 @@ namespace MelteLin.Logics {
 
                     // 仅单元格样式
                     if (cellCfg.CopyContent == ExcelCopyContent.StyleOnly) {
-                        // The style object is assigned as is, with no new style created in the
-                        // target workbook.
-                        desCell.CellStyle = srcCell.CellStyle;
+                        // A style of the template workbook cannot be set on a cell of another
+                        // workbook, so it is cloned into the target workbook.
+                        desCell.CellStyle = desCell.Sheet.Workbook.CreateCellStyle();
+                        desCell.CellStyle.CloneStyleFrom(srcCell.CellStyle);
                         continue;
                     }
 
