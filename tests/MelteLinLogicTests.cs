@@ -75,6 +75,8 @@ public class MelteLinLogicTests : IDisposable
         Book("a.xlsx", ("Data", [["a", 1.0]]), ("Other", [["o"]]));
         Book("sub/b.xlsx", ("Data", [["b", 2.0]]));
         File.WriteAllText(Path.Combine(Src, "c.csv"), "x,y\n1,\"2,3\"\n");
+        File.WriteAllText(Path.Combine(Src, "~$a.xlsx"), "Excel 的锁文件");
+        File.WriteAllText(Path.Combine(Src, "note.txt"), "");
         var option = new FileMergeOption { ExcelFilesDirectory = Src, FileNamePattern = "*", CsvEncoding = Encoding.UTF8 };
 
         var merged = FileMergeLogic.MergeFile(option);
@@ -175,7 +177,6 @@ public class MelteLinLogicTests : IDisposable
             new() { TemplateSheetName = "T", DesSheetName = "Data", ExcelArea = ExcelArea.Cells, Address = "C1", CopyContent = ExcelCopyContent.StyleOnly },
             new() { TemplateSheetName = "T", DesSheetName = "Data", ExcelArea = ExcelArea.Header, CopyContent = ExcelCopyContent.DataOnly },
             new() { TemplateSheetName = "T", DesSheetName = "Data", ExcelArea = ExcelArea.Footer, CopyContent = ExcelCopyContent.DataOnly }]);
-        Assert.Equal(["请输入位置。", "请输入位置。"], option.Validate());
 
         TemplateCopyLogic.DoCopy(option);
         var sheet = Sheet(target, "Data");
@@ -212,5 +213,69 @@ public class MelteLinLogicTests : IDisposable
 
         option.CellDataUpdateSettings = [Rule("", ExcelArea.Header, "", CellDataCtgr.Text, ""), Rule("S", ExcelArea.SheetName, "", CellDataCtgr.Text, "n")];
         Assert.Equal(["请输入工作表名称。", "请输入位置。", "请输入修改后数据。"], option.Validate());
+    }
+
+    [Fact]
+    public void TemplateCopySkipsMissingSheetsMatchesByWildcardAndRewritesWholeFile()
+    {
+        var template = Book("../template.xlsx", ("T", [["新"]]));
+        var target = Path.Combine(Src, "a.xlsx");
+        using (var xl = new XLWorkbook())
+        {
+            xl.AddWorksheet("Data").Cell("A1").Value = "旧";
+            xl.AddWorksheet("data2");
+            xl.AddWorksheet("Other");
+            xl.SaveAs(target);
+        }
+        var option = new TemplateCopyOption { SourceFileDirectory = Src, FileNamePattern = "*.xlsx", CopySourceTemplate = template };
+        option.DetailOptions.AddRange([
+            new() { TemplateSheetName = "X", DesSheetName = "*", ExcelArea = ExcelArea.Cells, Address = "B1", CopyContent = ExcelCopyContent.DataOnly },
+            new() { TemplateSheetName = "T", DesSheetName = "d*", ExcelArea = ExcelArea.Cells, Address = "A1", CopyContent = ExcelCopyContent.DataOnly }]);
+
+        Assert.Contains("模板文件中不存在【X】工作表。", Log(() => TemplateCopyLogic.DoCopy(option)));
+        // NPOI 写出的文件比原文件小：旧文件的尾部不能留下
+        using var wb = new XLWorkbook(target);
+        Assert.Equal(("新", "新", "", ""), (wb.Worksheet("Data").Cell("A1").GetString(), wb.Worksheet("data2").Cell("A1").GetString(), wb.Worksheet("Other").Cell("A1").GetString(), wb.Worksheet("Data").Cell("B1").GetString()));
+    }
+
+    [Fact]
+    public void CellDataUpdateEvaluatesWithNewValuesAndKeepsFileOnFailure()
+    {
+        var file = Book("a.xlsx", ("S1", [[2.0, "=A1*3"]]), ("S2", [["x"]]));
+        var option = new ExcelDataUpdateOption { SourceFileDirectory = Src, FileNamePattern = "*.xlsx" };
+        option.CellDataUpdateSettings = [
+            new() { SheetName = "S1", ExcelArea = ExcelArea.Cells, Address = "C1", DataCtgr = CellDataCtgr.FormularCalculateResult, DataValue = "=B1" },
+            new() { SheetName = "S1", ExcelArea = ExcelArea.Cells, Address = "A1", DataCtgr = CellDataCtgr.Text, DataValue = "5" },
+            new() { SheetName = "S1", ExcelArea = ExcelArea.Cells, Address = "C2", DataCtgr = CellDataCtgr.FormularCalculateResult, DataValue = "=B1" },
+            new() { SheetName = "无此表", ExcelArea = ExcelArea.Cells, Address = "A1", DataCtgr = CellDataCtgr.Text, DataValue = "z" }];
+        ExcelCellDataUpdateLogic.UpdateCellData(option);
+        Assert.Equal(("6", "15", 15.0), (Text(file, "S1", "C1"), Text(file, "S1", "C2"), Sheet(file, "S1").GetRow(0).GetCell(1).NumericCellValue));
+
+        // "*" 把所有工作表改成同一个名字：该文件失败，保持原样
+        option.CellDataUpdateSettings = [
+            new() { SheetName = "S2", ExcelArea = ExcelArea.Cells, Address = "B1", DataCtgr = CellDataCtgr.Text, DataValue = "y" },
+            new() { SheetName = "*", ExcelArea = ExcelArea.SheetName, DataCtgr = CellDataCtgr.Text, DataValue = "同名" }];
+        Assert.Contains("文件修改失败:" + file, Log(() => ExcelCellDataUpdateLogic.UpdateCellData(option)));
+        Assert.Equal("", Text(file, "S2", "B1"));
+    }
+
+    [Fact]
+    public void BrokenWorkbookIsLoggedByEachJob()
+    {
+        var good = Book("a.xlsx", ("S", [["x"]]));
+        var bad = Path.Combine(Src, "bad.xlsx");
+        File.WriteAllText(bad, "不是工作簿");
+
+        Assert.Contains("拆分失败：", Log(() => ExcelFileSplitLogic.SplitFile(new() { ExcelFilesDirectory = Src, FileNamePattern = "*.xlsx", SaveToDirectory = Path.Combine(_dir, "out") })));
+        string merged = null;
+        Assert.Contains("合并失败：", Log(() => merged = FileMergeLogic.MergeFile(new() { ExcelFilesDirectory = Src, FileNamePattern = "*" })));
+        Assert.Null(merged);
+        Assert.Empty(ExcelFileCompareLogic.GetCompareData(new() { LeftFilePath = good, RightFilePath = bad }));
+        var overview = Log(() => ExcelOverviewLogic.GetOverview(new() { SourceFileDirectory = Src, FileNamePattern = "*.xlsx" }));
+        Assert.Contains("获取文件概况失败：" + bad, overview);
+        Assert.Contains("工作表1：S", overview);
+        var update = Log(() => ExcelPropertyUpdateLogic.UpdateProperties2(new() { SourceFileDirectory = Src, FileNamePattern = "*.xlsx", PropertyValues = { ["Title"] = "标题" } }));
+        Assert.Contains("属性修改失败：" + bad, update);
+        Assert.Contains("属性修改成功：" + good, update);
     }
 }

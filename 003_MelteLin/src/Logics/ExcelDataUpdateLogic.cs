@@ -173,6 +173,9 @@ public class ExcelCellDataUpdateLogic
 
             cell.SetCellValue(value);
         }
+
+        // 通知计算器单元格已修改，之后的公式计算使用新值
+        formulaEvaluator.NotifyUpdateCell(cell);
     }
 
     /// <summary>
