@@ -54,6 +54,9 @@ public class MelteLinLogicTests : IDisposable
         return log.ToString();
     }
 
+    private static DataUpdateDetailOption Rule(string sheet, ExcelArea area, string address, CellDataCtgr ctgr, string value) =>
+        new() { SheetName = sheet, ExcelArea = area, Address = address, DataCtgr = ctgr, DataValue = value };
+
     [Fact]
     public void SplitWritesEachSheetToItsOwnFile()
     {
@@ -124,15 +127,12 @@ public class MelteLinLogicTests : IDisposable
         var option = new ExcelOverviewOption { SourceFileDirectory = Src, FileNamePattern = "*.xlsx" };
 
         var brief = Log(() => ExcelOverviewLogic.GetOverview(option));
-        Assert.Contains("大小：", brief);
-        Assert.Contains("工作表数量：2", brief);
+        Assert.All(new[] { "大小：", "修改时间：", "工作表数量：2", "工作表2：S2" }, line => Assert.Contains(line, brief));
         Assert.DoesNotContain("作者", brief);
         option.ShowPropertyInfo = option.ShowSheetInfo = option.ShowLinkInfo = option.ShowPrintInfo = true;
         var full = Log(() => ExcelOverviewLogic.GetOverview(option));
-        foreach (var line in new[] { "作者：张三", "数据行数：3", "链接数量：1", "B3:外部链接：http://example.com/", "印刷页眉：&C页眉文字", "印刷范围：'S1'!$A$1:$C$3", "纸张方向：横向" })
-        {
-            Assert.Contains(line, full);
-        }
+        Assert.All(new[] { "作者：张三", "数据行数：3", "链接数量：1", "B3:外部链接：http://example.com/", "印刷页眉：&C页眉文字", "印刷范围：'S1'!$A$1:$C$3", "纸张方向：横向" },
+            line => Assert.Contains(line, full));
     }
 
     [Fact]
@@ -191,8 +191,6 @@ public class MelteLinLogicTests : IDisposable
     public void CellDataUpdateWritesCellsSheetNamesHeaderAndFooter()
     {
         var file = Book("a.xlsx", ("S1", [[2.0], [3.0]]), ("S2", [["x"]]));
-        DataUpdateDetailOption Rule(string sheet, ExcelArea area, string address, CellDataCtgr ctgr, string value) =>
-            new() { SheetName = sheet, ExcelArea = area, Address = address, DataCtgr = ctgr, DataValue = value };
         var option = new ExcelDataUpdateOption { SourceFileDirectory = Src, FileNamePattern = "*.xlsx" };
         Assert.Equal(["请设置数据修改规则。"], option.Validate());
         option.CellDataUpdateSettings.AddRange([
@@ -244,17 +242,17 @@ public class MelteLinLogicTests : IDisposable
         var file = Book("a.xlsx", ("S1", [[2.0, "=A1*3"]]), ("S2", [["x"]]));
         var option = new ExcelDataUpdateOption { SourceFileDirectory = Src, FileNamePattern = "*.xlsx" };
         option.CellDataUpdateSettings = [
-            new() { SheetName = "S1", ExcelArea = ExcelArea.Cells, Address = "C1", DataCtgr = CellDataCtgr.FormularCalculateResult, DataValue = "=B1" },
-            new() { SheetName = "S1", ExcelArea = ExcelArea.Cells, Address = "A1", DataCtgr = CellDataCtgr.Text, DataValue = "5" },
-            new() { SheetName = "S1", ExcelArea = ExcelArea.Cells, Address = "C2", DataCtgr = CellDataCtgr.FormularCalculateResult, DataValue = "=B1" },
-            new() { SheetName = "无此表", ExcelArea = ExcelArea.Cells, Address = "A1", DataCtgr = CellDataCtgr.Text, DataValue = "z" }];
+            Rule("S1", ExcelArea.Cells, "C1", CellDataCtgr.FormularCalculateResult, "=B1"),
+            Rule("S1", ExcelArea.Cells, "A1", CellDataCtgr.Text, "5"),
+            Rule("S1", ExcelArea.Cells, "C2", CellDataCtgr.FormularCalculateResult, "=B1"),
+            Rule("无此表", ExcelArea.Cells, "A1", CellDataCtgr.Text, "z")];
         ExcelCellDataUpdateLogic.UpdateCellData(option);
         Assert.Equal(("6", "15", 15.0), (Text(file, "S1", "C1"), Text(file, "S1", "C2"), Sheet(file, "S1").GetRow(0).GetCell(1).NumericCellValue));
 
         // "*" 把所有工作表改成同一个名字：该文件失败，保持原样
         option.CellDataUpdateSettings = [
-            new() { SheetName = "S2", ExcelArea = ExcelArea.Cells, Address = "B1", DataCtgr = CellDataCtgr.Text, DataValue = "y" },
-            new() { SheetName = "*", ExcelArea = ExcelArea.SheetName, DataCtgr = CellDataCtgr.Text, DataValue = "同名" }];
+            Rule("S2", ExcelArea.Cells, "B1", CellDataCtgr.Text, "y"),
+            Rule("*", ExcelArea.SheetName, "", CellDataCtgr.Text, "同名")];
         Assert.Contains("文件修改失败:" + file, Log(() => ExcelCellDataUpdateLogic.UpdateCellData(option)));
         Assert.Equal("", Text(file, "S2", "B1"));
     }
