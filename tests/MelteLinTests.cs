@@ -119,8 +119,7 @@ public class MelteLinTests : IDisposable
         Assert.Equal(new[] { "单元格", "工作表名称", "图形", "批注", "页眉", "页脚" }, result.MatchAreas.Select(m => m.DisplayMatchArea));
         Assert.Equal("A1", result.MatchAreas[3].Address);
 
-        // 替换区分大小写（string.Replace）
-        option.SearchText = "Apple";
+        // 替换与搜索一样不区分大小写
         option.IsReplace = true;
         ExcelSearchLogic.SearchText(option);
         Assert.Equal("Kiwi cell", CellText(hit, "Kiwi表", 0, 1));
@@ -133,7 +132,7 @@ public class MelteLinTests : IDisposable
         Assert.Equal("", Ctl<TextBox>(page, "txtSearchText").Text);
         page.GetType().GetField("_etkConfig", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(page, EtkConfig.Load(config));
         Call(page, "ShowConfigToForm");
-        Assert.Equal("Apple", Ctl<TextBox>(page, "txtSearchText").Text);
+        Assert.Equal("apple", Ctl<TextBox>(page, "txtSearchText").Text);
         Assert.Equal(_dir, Ctl<TextBox>(page, "txtExcelDir").Text);
     }
 

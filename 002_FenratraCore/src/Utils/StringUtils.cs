@@ -28,11 +28,11 @@ namespace Fenratra.Core.Utils
         }
 
         /// <summary>
-        /// 左起取指定长度的字符串，长度超过时返回整个字符串。
+        /// 左起取指定长度的字符串，长度超过时返回整个字符串，长度小于0时返回空字符串。
         /// </summary>
         public static string Left(this string str, int length)
         {
-            return str.Substring(0, Math.Min(length, str.Length));
+            return str.Substring(0, Math.Max(0, Math.Min(length, str.Length)));
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using MelteLin.Utils;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
@@ -140,9 +141,7 @@ namespace MelteLin.Logics
 
                     if (searchOption.IsReplace)
                     {
-                        // string.Replace is ordinal and case-sensitive here, whatever IgnoreCase
-                        // is set to.
-                        cell.SetCellValue(cellValue.Replace(searchOption.SearchText, searchOption.ReplaceText));
+                        cell.SetCellValue(ReplaceText(cellValue, searchOption));
                     }
                 }
             }
@@ -174,7 +173,7 @@ namespace MelteLin.Logics
 
                     if (searchOption.IsReplace)
                     {
-                        shape.SetText(shapeText.Replace(searchOption.SearchText, searchOption.ReplaceText));
+                        shape.SetText(ReplaceText(shapeText, searchOption));
                     }
                 }
             }
@@ -267,10 +266,19 @@ namespace MelteLin.Logics
                 if (searchOption.IsReplace)
                 {
                     // The rename goes through NPoiUtils rather than the sheet itself.
-                    NPoiUtils.SetSheetName(sheet, sheet.SheetName.Replace(searchOption.SearchText, searchOption.ReplaceText));
+                    NPoiUtils.SetSheetName(sheet, ReplaceText(sheet.SheetName, searchOption));
                 }
             }
             return matchAreas;
+        }
+
+        /// <summary>
+        /// 按与搜索相同的大小写规则替换文字
+        /// </summary>
+        private static string ReplaceText(string text, ExcelSearchOption searchOption)
+        {
+            var options = searchOption.IgnoreCase ? RegexOptions.IgnoreCase | RegexOptions.CultureInvariant : RegexOptions.None;
+            return Regex.Replace(text, Regex.Escape(searchOption.SearchText), searchOption.ReplaceText.Replace("$", "$$"), options);
         }
 
         /// <summary>
