@@ -67,7 +67,7 @@ public class ExcelCellDataUpdateLogic
                         foreach (var cellCfg in cellSettingGroup)
                         {
 
-                            if (cellCfg.ExcelArea == ExcelArea.CellValue)
+                            if (cellCfg.ExcelArea == ExcelArea.Cells)
                             {
 
                                 UpdateCellValue(formulaEvaluator, sheet, cellCfg);
@@ -173,6 +173,9 @@ public class ExcelCellDataUpdateLogic
 
             cell.SetCellValue(value);
         }
+
+        // 通知计算器单元格已修改，之后的公式计算使用新值
+        formulaEvaluator.NotifyUpdateCell(cell);
     }
 
     /// <summary>
