@@ -200,6 +200,11 @@ public class MelteLinTests : IDisposable
         Assert.Equal("李四 comment", sheet.GetCellComment(0, 0).String.String);
         Assert.Equal("你好，张三（1）", File.ReadAllText(Path.Combine(outDir, "1.txt")));
         Assert.False(File.Exists(Path.Combine(outDir, "2.txt")));
+
+        // 打开没有批量填表设置的配置文件
+        page.GetType().GetField("_etkConfig", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(page, new EtkConfig());
+        Call(page, "ShowConfigToForm");
+        Assert.Equal(1, Ctl<NumericUpDown>(page, "nudListFileStartRowNo").Value);
     }
 
     [Fact]

@@ -91,7 +91,7 @@ namespace MelteLin.Tools
             txtListFileSheet.Text = config?.ListFileWorkSheetName;
             // The start-row control only accepts values from 1 to 999999999, so whatever is
             // assigned here must fall in that range.
-            nudListFileStartRowNo.Value = config?.ListFileDataStartRowNo ?? 0;
+            nudListFileStartRowNo.Value = config?.ListFileDataStartRowNo ?? 1;
             numericUpDown1.Value = config?.ListFileDataRowNoStepIncrese ?? 1;
             txtDetailFileTemplate.Text = config?.DetailFileTemplate;
             txtSaveToDirectory.Text = config?.SaveToDirectory;
