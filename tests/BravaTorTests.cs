@@ -227,6 +227,37 @@ public sealed class BravaTorTests : IDisposable
     }
 
     [Fact]
+    public void FileListTreeWithoutFileNamesListsFoldersOnly()
+    {
+        var page = Page<FileListPage>("获取文件清单");
+        MakeFile("s/b.txt");
+        MakeFile("a.txt");
+        Get<TextBox>(page, "txtPath").Text = _dir;
+        Get<CheckBox>(page, "chkFile").Checked = false;
+        var btnOK = Get<Button>(page, "btnOK");
+
+        btnOK.PerformClick();
+        Assert.Equal([Path.GetFileName(_dir), "s"], Get<ListView>(page, "lvFiles").Items.Cast<ListViewItem>().Select(x => x.Text));
+        Get<RadioButton>(page, "rdoDisplayText").Checked = true;
+        btnOK.PerformClick();
+        Assert.Equal([Path.GetFileName(_dir), "|-- s", ""], Get<TextBox>(page, "txtFileList").Lines);
+    }
+
+    [Fact]
+    public void FileListWithoutSubfoldersListsTheTopFolderFlat()
+    {
+        var page = Page<FileListPage>("获取文件清单");
+        MakeFile("s/b.txt");
+        var a = MakeFile("a.txt");
+        Get<TextBox>(page, "txtPath").Text = _dir;
+        Assert.True(Get<RadioButton>(page, "rdoTreeFormat").Checked);
+        Get<CheckBox>(page, "chkContainsSubFolder").Checked = false;
+
+        Get<Button>(page, "btnOK").PerformClick();
+        Assert.Equal([a], Get<ListView>(page, "lvFiles").Items.Cast<ListViewItem>().Select(x => (string)x.Tag));
+    }
+
+    [Fact]
     public void WatcherPageLogsChanges()
     {
         var page = Page<FileSystemWatcherPage>("监控文件夹变化");

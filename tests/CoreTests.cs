@@ -118,11 +118,18 @@ public class CoreTests : IDisposable
         Assert.InRange(CodeUtils.Random(3), 1000, 9999);
         var code = CodeUtils.OnetimeCode();
         Assert.Equal($"{code.Key}-{code.Code}", code.ToString());
-        Assert.Matches("^[0-9a-f]{4}-[0-9a-f]{4}-[0-9a-f]{4}-[0-9a-f]{4}$", GuidUtils.NewShortString("-"));
 
         var passwords = Enumerable.Range(0, 5).Select(_ => PasswordUtils.GeneratePassword(12)).ToList();
         Assert.All(passwords, p => Assert.Equal(12, p.Length));
         Assert.True(passwords.Distinct().Count() > 1);
+    }
+
+    [Fact]
+    public void ShortGuidIsAlwaysFourGroupsJoinedWithTheSeparator()
+    {
+        // 约 16 次中有一次不足 16 位十六进制数
+        Assert.All(Enumerable.Range(0, 200).Select(_ => GuidUtils.NewShortString("_")),
+            s => Assert.Matches("^[0-9a-f]{4}_[0-9a-f]{4}_[0-9a-f]{4}_[0-9a-f]{4}$", s));
     }
 
     [Fact]

@@ -13,10 +13,10 @@ namespace Fenratra.Core.Utils
                 // checks. Subtracting Ticks then makes the value depend on the time.
                 i *= b + 1;
             }
-            string result = string.Format("{0:x}", i - DateTime.Now.Ticks);
+            string result = string.Format("{0:x16}", i - DateTime.Now.Ticks);
             if (!string.IsNullOrEmpty(split))
             {
-                return $"{result.Substring(0, 4)}-{result.Substring(4, 4)}-{result.Substring(8, 4)}-{result.Substring(12, 4)}";
+                return $"{result.Substring(0, 4)}{split}{result.Substring(4, 4)}{split}{result.Substring(8, 4)}{split}{result.Substring(12, 4)}";
             }
             else
             {

@@ -31,6 +31,9 @@ public partial class FileListPage : BaseToolPage {
     private void chkContainsSubFolder_CheckedChanged(object sender, EventArgs e) {
         // Tree layout is offered only when subfolders are included.
         this.rdoTreeFormat.Enabled = this.chkContainsSubFolder.Checked;
+        if (!this.chkContainsSubFolder.Checked) {
+            this.rdoListFormat.Checked = true;
+        }
     }
 
     private void btnBrowser_Click(object sender, EventArgs e) {
@@ -97,7 +100,7 @@ public partial class FileListPage : BaseToolPage {
     }
 
     /// <summary>
-    /// Appends one line per folder and file. Subfolders come before files. depth is passed by ref
+    /// Appends one line per folder and, when showFileName is set, per file. Subfolders come before files. depth is passed by ref
     /// and raised before the children are visited, then lowered afterwards, so sibling folders
     /// share one level. Indent is (depth - 1) * 4 spaces plus "|-- "; for example, depth 3 gives 8
     /// spaces. A folder that cannot be read is written to the console and skipped. depth-- sits
@@ -116,7 +119,7 @@ public partial class FileListPage : BaseToolPage {
                 getFileTree(ref depth, item, showFileName, result);
             }
 
-            foreach (var item in Directory.GetFiles(pDirectory)) {
+            foreach (var item in showFileName ? Directory.GetFiles(pDirectory) : []) {
                 // depth has already been raised, so files line up with the subfolders of the same
                 // folder.
                 result.Append("".PadLeft((depth - 1) * 4, ' ')).Append("|-- ");
@@ -149,7 +152,7 @@ public partial class FileListPage : BaseToolPage {
                 getFileTreeForListView(ref depth, dir, showFileName);
             }
 
-            foreach (var fileName in Directory.GetFiles(pDirectory)) {
+            foreach (var fileName in showFileName ? Directory.GetFiles(pDirectory) : []) {
                 var fileInfo = new FileInfo(fileName);
                 var item2 = this.lvFiles.Items.Add(new ListViewItem(new[] {
                     fileInfo.Name,
