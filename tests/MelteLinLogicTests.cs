@@ -136,6 +136,20 @@ public class MelteLinLogicTests : IDisposable
     }
 
     [Fact]
+    public void OverviewShowsTheOrdinaryHeaderAndFooter()
+    {
+        var path = Book("h.xlsx", ("S", [["x"]]));
+        var wb = NPoiUtils.OpenExcelFileForWrite(path);
+        wb.GetSheet("S").Header.Center = "页眉";
+        wb.GetSheet("S").Footer.Right = "页脚";
+        wb.Save(path);
+
+        var log = Log(() => ExcelOverviewLogic.GetOverview(new() { SourceFileDirectory = Src, FileNamePattern = "h.xlsx", ShowPrintInfo = true }));
+        Assert.Contains("印刷页眉：&C页眉", log);
+        Assert.Contains("印刷页脚：&R页脚", log);
+    }
+
+    [Fact]
     public void PropertyUpdateWritesPropertiesByClosedXmlAndExcel()
     {
         var a = Book("a.xlsx", ("S", [["x"]]));

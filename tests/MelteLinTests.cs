@@ -137,6 +137,27 @@ public class MelteLinTests : IDisposable
     }
 
     [Fact]
+    public void TextSearchReplaceKeepsFormulas()
+    {
+        var path = Book("f.xlsx", ("S", [["x"]]));
+        var wb = NPoiUtils.OpenExcelFileForWrite(path);
+        wb.GetSheet("S").GetRow(0).GetCell(0).SetCellFormula("CONCATENATE(\"apple\",\"x\")");
+        wb.Save(path);
+        var page = Page<TextSearchTool>();
+        Ctl<TextBox>(page, "txtExcelDir").Text = _dir;
+        Ctl<TextBox>(page, "txtFileNamePattern").Text = "f";
+        Ctl<TextBox>(page, "txtSearchText").Text = "apple";
+        Ctl<TextBox>(page, "txtReplaceText").Text = "Pear";
+        var option = (ExcelSearchOption)Call(page, "GetOption");
+        option.IsReplace = true;
+
+        ExcelSearchLogic.SearchText(option);
+        var cell = NPoiUtils.OpenExcelFileForRead(path).GetSheet("S").GetRow(0).GetCell(0);
+        Assert.Equal(NPOI.SS.UserModel.CellType.Formula, cell.CellType);
+        Assert.Equal("CONCATENATE(\"Pear\",\"x\")", cell.CellFormula);
+    }
+
+    [Fact]
     public void DataCollectMakesOneRowPerFile()
     {
         Book("a.xlsx", ("S1", [["x", 10.0], ["y", 5.0]]));
@@ -157,6 +178,20 @@ public class MelteLinTests : IDisposable
         data.TableName = "一览";
         NPoiUtils.SaveDataToFile(data, saved);
         Assert.Equal("合计", CellText(saved, "一览", 0, 2));
+    }
+
+    [Fact]
+    public void DataCollectClearConfigEmptiesTheSettings()
+    {
+        var page = Page<DataCollectTool>();
+        Ctl<TextBox>(page, "txtExcelDir").Text = _dir;
+        Ctl<TextBox>(page, "txtFileNamePattern").Text = "*.xlsx";
+        var rules = Ctl<DataGridView>(page, "dgvDataCollectConfig");
+        rules.Rows.Add("S1", "B1", "数量");
+
+        ((ToolStripMenuItem)page.GetType().GetField("tsmiClearConfig", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(page)).PerformClick();
+        Assert.Equal(("", ""), (Ctl<TextBox>(page, "txtExcelDir").Text, Ctl<TextBox>(page, "txtFileNamePattern").Text));
+        Assert.All(rules.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.IsNewRow));
     }
 
     [Fact]
@@ -225,6 +260,49 @@ public class MelteLinTests : IDisposable
         Assert.Contains("已添加工作表：工作表一览", log.Text);
         Assert.Equal("S2", CellText(a, "工作表一览", 1, 0));
         Assert.Equal("2", CellText(a, "工作表一览", 0, 1));
+    }
+
+    [Fact]
+    public void ExtensionScriptsRunInTurnOnEachFile()
+    {
+        var a = Book("a.xlsx", ("S1", [["x"]]));
+        var second = Path.Combine(_dir, "写单元格.csst");
+        File.WriteAllText(second, "WorkBook.GetSheet(\"工作表一览\").GetRow(0).CreateCell(2).SetCellValue(\"ok\");\nCSharpScriptUtils.SaveWorkBook(WorkBook, ExcelFile);");
+        var shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExtensionScripts", "添加工作表一览.csst");
+
+        CSharpScriptExecuteLogic.ExecuteCScript(new CSharpScriptExecuteOption
+        {
+            ExcelDirectory = _dir, FileNamePattern = "a.xlsx",
+            DetailOptions = [new() { ScriptFile = shipped }, new() { ScriptFile = second }]
+        });
+        Assert.Equal(("S1", "ok"), (CellText(a, "工作表一览", 0, 0), CellText(a, "工作表一览", 0, 2)));
+    }
+
+    [Fact]
+    public void TextSearchOpensAResultFileThroughExplorerExe()
+    {
+        // explorer.exe 由放在 PATH 最前面的脚本记录收到的参数
+        var bin = Directory.CreateDirectory(Path.Combine(_dir, "bin")).FullName;
+        var record = Path.Combine(_dir, "opened");
+        File.WriteAllText(Path.Combine(bin, "explorer.exe"), $"#!/bin/sh\necho \"$*\" >> {record}\n");
+        Process.Start("chmod", $"+x {bin}/explorer.exe").WaitForExit();
+        var page = Page<TextSearchTool>();
+        var grid = Ctl<DataGridView>(page, "dgvSearchResult");
+        grid.DataSource = new[] { new ExcelSearchAreaResult { WorkBook = "/tmp/报表.xlsx" } }.ToList();
+        var column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Name == "colFileName").Index;
+
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        try
+        {
+            Call(page, "dgvSearchResult_CellDoubleClick", grid, new DataGridViewCellEventArgs(column, 0));
+            for (var i = 0; i < 100 && !File.Exists(record); i++) Thread.Sleep(100);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+        Assert.Equal("/tmp/报表.xlsx", File.ReadAllText(record).Trim());
     }
 
     [Fact]

@@ -36,8 +36,7 @@ public class CSharpScriptExecuteLogic
 
         public void Dispose()
         {
-            // Disposing closes the shared workbook, so the next script on the same file receives a
-            // closed workbook.
+            // Disposing closes this script's own workbook.
             this.WorkBook?.Close();
         }
     }
@@ -55,8 +54,8 @@ public class CSharpScriptExecuteLogic
     public static void ExecuteCScript(CSharpScriptExecuteOption option)
     {
 
-        // The same workbook is shared by all scripts of one file; nothing here writes it back to
-        // disk.
+        // Each script opens the file afresh, so it sees what the script before it saved; nothing
+        // here writes it back to disk.
         var excelFiles = EtkFileUtils.GetExcelFiles(option.ExcelDirectory, option.FileNamePattern, option.ContainsSubDirectory, false);
 
         var scriptOptions = ScriptOptions.Default
@@ -69,15 +68,13 @@ public class CSharpScriptExecuteLogic
 
             logger.Info("开始:" + file);
 
-            var workbook = NPoiUtils.OpenExcelFileForRead(file);
-
             try
             {
                 foreach (var detail in option.DetailOptions)
                 {
                     logger.Info("脚本文件:" + detail.ScriptFile);
 
-                    using (var instance = new ExcelScriptExecuteInstance { ExcelFile = file, WorkBook = workbook })
+                    using (var instance = new ExcelScriptExecuteInstance { ExcelFile = file, WorkBook = NPoiUtils.OpenExcelFileForRead(file) })
                     {
 
                         // The first script state is created with the instance as globals, so

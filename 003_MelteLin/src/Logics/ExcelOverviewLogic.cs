@@ -100,9 +100,8 @@ namespace MelteLin.Logics
                         if (option.ShowPrintInfo)
                         {
                             var pageSetup = worksheet.PageSetup;
-                            // Only the first-page header and footer text is read.
-                            logger.Info("\t印刷页眉：" + pageSetup.Header.GetText(XLHFOccurrence.FirstPage));
-                            logger.Info("\t印刷页脚：" + pageSetup.Footer.GetText(XLHFOccurrence.FirstPage));
+                            logger.Info("\t印刷页眉：" + pageSetup.Header.GetText(XLHFOccurrence.OddPages));
+                            logger.Info("\t印刷页脚：" + pageSetup.Footer.GetText(XLHFOccurrence.OddPages));
                             // Several print areas are joined with commas.
                             logger.Info("\t印刷范围：" + string.Join(",", pageSetup.PrintAreas));
                             logger.Info("\t纸张方向：" + convertOrientation(pageSetup.PageOrientation));

@@ -139,7 +139,11 @@ namespace MelteLin.Logics
                         FullText = cellValue
                     });
 
-                    if (searchOption.IsReplace)
+                    if (searchOption.IsReplace && cell.CellType == CellType.Formula)
+                    {
+                        cell.SetCellFormula(ReplaceText(cellValue, searchOption));
+                    }
+                    else if (searchOption.IsReplace)
                     {
                         cell.SetCellValue(ReplaceText(cellValue, searchOption));
                     }

@@ -378,6 +378,7 @@ namespace MelteLin.Tools
 			tsmiClearConfig.Name = "tsmiClearConfig";
 			tsmiClearConfig.Size = new Size(172, 22);
 			tsmiClearConfig.Text = "清空设置";
+			tsmiClearConfig.Click += tsmiClearConfig_Click;
 			// 
 			// toolStripSeparator2
 			// 

@@ -157,6 +157,12 @@ namespace MelteLin.Tools
 			_etkConfig.Save(file);
 		}
 
+		private void tsmiClearConfig_Click(object sender, EventArgs e)
+		{
+			_etkConfig.ExcelDataCollectOption = new ExcelDataCollectOption();
+			ShowConfigToForm();
+		}
+
 		private void tsmiSaveResult_Click(object sender, EventArgs e)
 		{
 			DataTable? data = dgvData.DataSource as DataTable;
