@@ -139,13 +139,16 @@ namespace MelteLin.Logics
                         FullText = cellValue
                     });
 
-                    if (searchOption.IsReplace && cell.CellType == CellType.Formula)
+                    if (searchOption.IsReplace)
                     {
-                        cell.SetCellFormula(ReplaceText(cellValue, searchOption));
-                    }
-                    else if (searchOption.IsReplace)
-                    {
-                        cell.SetCellValue(ReplaceText(cellValue, searchOption));
+                        if (cell.CellType == CellType.Formula)
+                        {
+                            cell.SetCellFormula(ReplaceText(cellValue, searchOption));
+                        }
+                        else
+                        {
+                            cell.SetCellValue(ReplaceText(cellValue, searchOption));
+                        }
                     }
                 }
             }

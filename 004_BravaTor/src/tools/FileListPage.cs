@@ -100,9 +100,9 @@ public partial class FileListPage : BaseToolPage {
     }
 
     /// <summary>
-    /// Appends one line per folder and, when showFileName is set, per file. Subfolders come before files. depth is passed by ref
-    /// and raised before the children are visited, then lowered afterwards, so sibling folders
-    /// share one level. Indent is (depth - 1) * 4 spaces plus "|-- "; for example, depth 3 gives 8
+    /// Appends one line per folder and, when showFileName is set, per file. Subfolders come before
+    /// files. depth is passed by ref and raised before the children are visited, then lowered
+    /// afterwards, so sibling folders share one level. Indent is (depth - 1) * 4 spaces plus "|-- "; for example, depth 3 gives 8
     /// spaces. A folder that cannot be read is written to the console and skipped. depth-- sits
     /// after the catch, so the level is restored even then.
     /// </summary>
