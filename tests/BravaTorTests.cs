@@ -163,17 +163,17 @@ public sealed class BravaTorTests : IDisposable
         var page = Page<CheckDuplicationPage>("查找重复文件");
         var lv = Get<ListView>(page, "lvFiles");
         // 查重结果的行：文字为文件名，Tag 为完整路径
-        var file = MakeFile("s/b.txt");
-        lv.Items.Add(new ListViewItem("b.txt") { Tag = file }).Selected = true;
+        var file = MakeFile("s/b c.txt");
+        lv.Items.Add(new ListViewItem("b c.txt") { Tag = file }).Selected = true;
 
         Get<ToolStripMenuItem>(page, "tsmiCopyFileName").PerformClick();
-        Assert.Equal("b.txt", Clipboard.GetText());
+        Assert.Equal("b c.txt", Clipboard.GetText());
         Get<ToolStripMenuItem>(page, "tsmiCopyFileFullPath").PerformClick();
         Assert.Equal(file, Clipboard.GetText());
 
-        // explorer 由放在 PATH 最前面的脚本记录收到的参数
+        // explorer 由放在 PATH 最前面的脚本记录收到的参数个数和参数
         var record = Path.Combine(_dir, "opened");
-        File.WriteAllText(MakeFile("bin/explorer"), $"#!/bin/sh\necho \"$*\" >> {record}\n");
+        File.WriteAllText(MakeFile("bin/explorer"), $"#!/bin/sh\necho \"$#:$*\" >> {record}\n");
         Process.Start("chmod", $"+x {_dir}/bin/explorer").WaitForExit();
         var path = Environment.GetEnvironmentVariable("PATH");
         Environment.SetEnvironmentVariable("PATH", $"{_dir}/bin:{path}");
@@ -188,7 +188,7 @@ public sealed class BravaTorTests : IDisposable
         {
             Environment.SetEnvironmentVariable("PATH", path);
         }
-        Assert.Equal([file, "/select," + file], File.ReadAllLines(record));
+        Assert.Equal(["1:" + file, "1:/select," + file], File.ReadAllLines(record));
 
         // 报告以 GB2312 保存
         Assert.Equal("以下2个文件重复。", Encoding.GetEncoding("GB2312").GetString(Encoding.GetEncoding("GB2312").GetBytes("以下2个文件重复。")));

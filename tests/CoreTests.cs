@@ -49,6 +49,7 @@ public class CoreTests : IDisposable
     {
         Assert.Equal(1.5.ToString() + " KB", new FileSize(1536).ToDisplaySize(1));
         Assert.Equal("500 B", FileUtils.ConvertToFileDisplaySize(500));
+        Assert.Equal(1.5.ToString() + " KB", FileUtils.ConvertToFileDisplaySize(1536, 1));
         Assert.Equal(1024, FileSize.ConvertUnit(1, FileSizeUnit.MB, FileSizeUnit.KB));
         Assert.Same(FileSizeUnit.GB, FileSizeUnit.GetByName("GB"));
         Assert.Null(FileSizeUnit.GetByName("kb"));
@@ -69,6 +70,7 @@ public class CoreTests : IDisposable
         Assert.Equal(4, info.TotalPageCount);
         Assert.True(info.IsLastPage);
         Assert.Equal(3, info.PrevPageNo);
+        Assert.Equal(10, info.StartRecordNo);
 
         var page = Paging<int>.GetPage(Enumerable.Range(1, 25), 10, 3);
         Assert.Equal(new[] { 21, 22, 23, 24, 25 }, page);
@@ -115,8 +117,9 @@ public class CoreTests : IDisposable
     [Fact]
     public void CodesAndPasswords()
     {
-        Assert.InRange(CodeUtils.Random(3), 1000, 9999);
+        Assert.InRange(CodeUtils.Random(3), 100, 999);
         var code = CodeUtils.OnetimeCode();
+        Assert.Equal((3, 4), (code.Key.Length, code.Code.Length));
         Assert.Equal($"{code.Key}-{code.Code}", code.ToString());
 
         var passwords = Enumerable.Range(0, 5).Select(_ => PasswordUtils.GeneratePassword(12)).ToList();

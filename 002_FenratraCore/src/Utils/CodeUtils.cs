@@ -12,11 +12,11 @@ namespace Fenratra.Core.Utils
         public static int Random(int length)
         {
             int MinValue = 1;
-            for (int i = 0; i < length; i++)
+            for (int i = 1; i < length; i++)
             {
                 MinValue *= 10;
             }
-            int MaxValue = MinValue * 10 - 1;
+            int MaxValue = MinValue * 10;
 
             int RandKey = RandomNumberGenerator.GetInt32(MinValue, MaxValue);
             return RandKey;

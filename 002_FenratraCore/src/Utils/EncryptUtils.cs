@@ -14,7 +14,7 @@ namespace Fenratra.Core.Utils
             if (!string.IsNullOrEmpty(str))
             {
                 byte[] bytes = Encoding.UTF8.GetBytes(str);
-                SHA256 hash = SHA256.Create();
+                using SHA256 hash = SHA256.Create();
                 byte[] hashBytes = hash.ComputeHash(bytes);
 
                 StringBuilder builder = new();

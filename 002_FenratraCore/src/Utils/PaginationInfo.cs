@@ -12,7 +12,7 @@ namespace Fenratra.Core.Utils
         public int CurrentPageNo { get; set; } = 1;
         public int TotalPageCount { get; private set; }
         public long? TotalRecordCount { get; private set; }
-        public int StartRecordNo { get; private set; }
+        public int StartRecordNo => (CurrentPageNo - 1) * PageSize + 1;
         public int PrevPageNo => (CurrentPageNo == 1) ? CurrentPageNo : CurrentPageNo - 1;
         public int NextPageNo => (CurrentPageNo == TotalPageCount) ? CurrentPageNo : CurrentPageNo + 1;
         public bool IsFirstPage => CurrentPageNo <= 1;

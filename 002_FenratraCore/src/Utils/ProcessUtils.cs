@@ -34,7 +34,7 @@ namespace Fenratra.Core.Utils
                 return Process.Start(new ProcessStartInfo()
                 {
                     FileName = "explorer",
-                    Arguments = $"/select,{filePath}"
+                    Arguments = $"/select,\"{filePath}\""
                 });
             }
             catch (Exception ex)
