@@ -30,6 +30,8 @@ public class MelteLinLogicTests : IDisposable
             {
                 var cell = sheet.GetOrCreateCell(r, c);
                 if (rows[r][c] is double d) cell.SetCellValue(d);
+                else if (rows[r][c] is bool b) cell.SetCellValue(b);
+                else if (rows[r][c] is FormulaError e) cell.SetCellErrorValue(e.Code);
                 else if (rows[r][c] is string s && s.StartsWith("=")) cell.SetCellFormula(s.Substring(1));
                 else cell.SetCellValue((string)rows[r][c]);
             }
@@ -75,8 +77,8 @@ public class MelteLinLogicTests : IDisposable
     [Fact]
     public void MergeCopiesOrAppendsSheetsAndCsv()
     {
-        Book("a.xlsx", ("Data", [["a", 1.0]]), ("Other", [["o"]]));
-        Book("sub/b.xlsx", ("Data", [["b", 2.0]]));
+        Book("a.xlsx", ("Data", [["a", 1.0, true]]), ("Other", [["o"]]));
+        Book("sub/b.xlsx", ("Data", [["b", 2.0, true]]));
         File.WriteAllText(Path.Combine(Src, "c.csv"), "x,y\n1,\"2,3\"\n");
         File.WriteAllText(Path.Combine(Src, "~$a.xlsx"), "Excel 的锁文件");
         File.WriteAllText(Path.Combine(Src, "note.txt"), "");
@@ -91,14 +93,14 @@ public class MelteLinLogicTests : IDisposable
 
         option.MergeSheetContentWithSameName = true;
         var data = NPoiUtils.OpenExcelFileForRead(FileMergeLogic.MergeFile(option)).GetSheet("Data");
-        Assert.Equal(["a|1", "b|2"], data.Cast<IRow>().Select(r => r.GetCell(0).GetValueAsString() + "|" + r.GetCell(1).GetValueAsString()).OrderBy(s => s));
+        Assert.Equal(["a|1|TRUE", "b|2|TRUE"], data.Cast<IRow>().Select(r => r.GetCell(0).GetValueAsString() + "|" + r.GetCell(1).GetValueAsString() + "|" + r.GetCell(2)).OrderBy(s => s));
     }
 
     [Fact]
     public void ComparePairsSheetsByName()
     {
         var left = Book("l.xlsx", ("A", [["1"]]), ("B", [["2"]]));
-        var right = Book("r.xlsx", ("B", [["3"]]), ("C", [["4"]]));
+        var right = Book("r.xlsx", ("B", [["3"]]), ("C", [["4", FormulaError.DIV0]]));
         var option = new ExcelFileComparerOption { LeftFilePath = left, RightFilePath = right };
 
         Assert.Equal(["A-", "B-B", "-C"], ExcelFileCompareLogic.GetCompareData(option).Select(p => p.Key?.TableName + "-" + p.Value?.TableName));
@@ -107,7 +109,7 @@ public class MelteLinLogicTests : IDisposable
         option.RightFileSheet = "C";
         Assert.Empty(option.Validate());
         var pair = ExcelFileCompareLogic.GetCompareData(option).Single();
-        Assert.Equal(("1", "4"), (pair.Key.Rows[0][0], pair.Value.Rows[0][0]));
+        Assert.Equal(("1", "4", "#DIV/0!"), (pair.Key.Rows[0][0], pair.Value.Rows[0][0], pair.Value.Rows[0][1]));
     }
 
     [Fact]

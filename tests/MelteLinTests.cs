@@ -6,7 +6,9 @@ using FileAssistant.FenratraControls;
 using MelteLin.Logics;
 using MelteLin.Tools;
 using MelteLin.Tools.Dialogs;
+using MelteLin.Tools.SetCellValueTool;
 using MelteLin.Utils;
+using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 using Xunit;
 using ZendaDex.Com.ObdevikControls;
@@ -123,8 +125,9 @@ public class MelteLinTests : IDisposable
         option.IsReplace = true;
         ExcelSearchLogic.SearchText(option);
         Assert.Equal("Kiwi cell", CellText(hit, "Kiwi表", 0, 1));
-        var shape = (XSSFSimpleShape)NPoiUtils.OpenExcelFileForRead(hit).GetSheetAt(0).GetAllShapes().Single();
-        Assert.Equal("Kiwi shape", shape.Text);
+        var replaced = NPoiUtils.OpenExcelFileForRead(hit).GetSheetAt(0);
+        Assert.Equal("Kiwi shape", ((XSSFSimpleShape)replaced.GetAllShapes().Single()).Text);
+        Assert.Equal(("Kiwi comment", "Kiwi header", "Kiwi footer"), (replaced.GetCellComment(new CellAddress(0, 0)).String.String, replaced.Header.Center, replaced.Footer.Right));
 
         var config = Path.Combine(_dir, "search.etk");
         new EtkConfig { ExcelSearchOption = option }.Save(config);
@@ -139,7 +142,7 @@ public class MelteLinTests : IDisposable
     [Fact]
     public void TextSearchReplaceKeepsFormulas()
     {
-        var path = Book("f.xlsx", ("S", [["x"]]));
+        var path = Book("f.xlsx", ("S", [["x", 1234.0]]));
         var wb = NPoiUtils.OpenExcelFileForWrite(path);
         wb.GetSheet("S").GetRow(0).GetCell(0).SetCellFormula("CONCATENATE(\"apple\",\"x\")");
         wb.Save(path);
@@ -155,12 +158,17 @@ public class MelteLinTests : IDisposable
         var cell = NPoiUtils.OpenExcelFileForRead(path).GetSheet("S").GetRow(0).GetCell(0);
         Assert.Equal(NPOI.SS.UserModel.CellType.Formula, cell.CellType);
         Assert.Equal("CONCATENATE(\"Pear\",\"x\")", cell.CellFormula);
+
+        // 数值的替换结果仍是数值
+        (option.SearchText, option.ReplaceText) = ("23", "45");
+        ExcelSearchLogic.SearchText(option);
+        Assert.Equal(1454, NPoiUtils.OpenExcelFileForRead(path).GetSheet("S").GetRow(0).GetCell(1).NumericCellValue);
     }
 
     [Fact]
     public void DataCollectMakesOneRowPerFile()
     {
-        Book("a.xlsx", ("S1", [["x", 10.0], ["y", 5.0]]));
+        var a = Book("a.xlsx", ("S1", [["x", 10.0], ["y", 5.0]]));
         Book("b.xlsx", ("S1", [["x", 7.0], ["y", 1.0]]), ("S2", [["z"]]));
         var page = Page<DataCollectTool>();
         Ctl<TextBox>(page, "txtExcelDir").Text = _dir;
@@ -173,6 +181,7 @@ public class MelteLinTests : IDisposable
 
         var data = ExcelDataCollecteLogic.CollectData((ExcelDataCollectOption)Call(page, "GetOption"));
         Assert.Equal(new[] { "a.xlsx|10|15|", "b.xlsx|7|8|z" }, data.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(s => s));
+        File.Open(a, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose(); // 读完的文件已关闭
 
         var saved = Path.Combine(_dir, "一览.xlsx");
         data.TableName = "一览";
@@ -195,9 +204,18 @@ public class MelteLinTests : IDisposable
     }
 
     [Fact]
+    public void CellValueOptionFormShowsTheHeaderPosition()
+    {
+        using var form = new OptionEditForm { DetailOption = new DataUpdateDetailOption { SheetName = "S", ExcelArea = ExcelArea.Header, Address = "Right", DataCtgr = CellDataCtgr.Text } };
+        form.CreateControl();
+        Call(form, "OptionEditForm_Shown", null!, EventArgs.Empty);
+        Assert.Equal("Right", Ctl<ComboBox>(form, "cboAddress").SelectedItem);
+    }
+
+    [Fact]
     public void BatchFillInMakesOneFilePerListRow()
     {
-        var list = Book("名单.xlsx", ("名单", [["编号", "姓名"], ["1", "张三"], ["2", "李四"]]));
+        var list = Book("名单.xlsx", ("名单", [["编号", "姓名"], ["1", "张三"], ["2", "李四"], [], ["3", "王五"]]));
         var template = RichBook("模板.xlsx", "${Name}");
         File.WriteAllText(Path.Combine(_dir, "模板.txt"), "你好，${Name}（${No}）");
         var outDir = Directory.CreateDirectory(Path.Combine(_dir, "out")).FullName;
@@ -229,6 +247,7 @@ public class MelteLinTests : IDisposable
         var second = Path.Combine(outDir, "2_李四.xlsx");
         Assert.Contains("创建表单文件：" + second, log.Text);
         Assert.Equal("李四 cell", CellText(second, "李四表", 0, 1));
+        Assert.True(File.Exists(Path.Combine(outDir, "3_王五.xlsx"))); // 跳过空行
         var sheet = NPoiUtils.OpenExcelFileForRead(second).GetSheetAt(0);
         Assert.Equal("李四 shape", ((XSSFSimpleShape)sheet.GetAllShapes().Single()).Text);
         Assert.Equal("李四 header", sheet.Header.Center);
@@ -385,8 +404,9 @@ public class MelteLinTests : IDisposable
         Do("ChangeRangeFormat", numbers, "General");
         Assert.Equal(new object[] { 3.14159, 42.0, "abc" }, Values(numbers));
         numbers.Cast<Range>().First().NumberFormat = "0.00";
+        numbers.Cast<Range>().ElementAt(1).NumberFormat = "0%";
         Do("UpdateNumberScaleByDisplay", numbers);
-        Assert.Equal(3.14, Values(numbers)[0]);
+        Assert.Equal(new object[] { 3.14, 42.0 }, Values(numbers).Take(2));
         var rank = Cells(5.0, 3.0, 5.0, "x");
         Do("DisplayTheOrderOfNumber", rank);
         Assert.Equal(new object[] { 2, 1, 2, null }, Values(rank));
@@ -406,6 +426,9 @@ public class MelteLinTests : IDisposable
         var twoRows = Grid([1.0, 2.0], [1.0, 3.0]);
         Do("HighlightTwoDataDiff", twoRows, "ROW.DIFF");
         Assert.Equal(new object[] { XlPatternNone, 255, XlPatternNone, 255 }, Colors(twoRows));
+        var oneColumn = Grid([1.0], [2.0]);
+        Do("HighlightTwoDataDiff", oneColumn, "COLUMN.SAME");
+        Assert.Equal(new object[] { null, null }, Colors(oneColumn));
         var same = Cells(1.0, 1.0, 2.0, 3.0, 3.0, 3.0);
         Do("HighlightSelectionAreaCell", same, "SAME");
         Assert.Equal(new object[] { 16776960, 16776960, null, 16750848, 16750848, 16750848 }, Colors(same));

@@ -20,6 +20,9 @@ namespace Microsoft.Office.Interop.Excel
         public object? Selection { get; set; }
 
         public event AppEvents_SheetSelectionChangeEventHandler? SheetSelectionChange;
+
+        /// <summary> No Excel process runs behind the stand-in, so there is nothing to end. </summary>
+        public void Quit() { }
     }
 
     public class Workbooks

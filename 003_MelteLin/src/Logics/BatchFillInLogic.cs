@@ -194,8 +194,12 @@ public static class BatchFillInLogic
         for (var i = begin_row_no; i <= end_no; i = i + options.ListFileDataRowNoStepIncrese)
         {
 
-            // An empty row gives null here, and the GetCell call below then throws.
+            // An empty row gives null here and is skipped.
             var row = sheet.GetRow(i);
+            if (row is null)
+            {
+                continue;
+            }
 
             var dataRow = new Dictionary<string, string>();
 

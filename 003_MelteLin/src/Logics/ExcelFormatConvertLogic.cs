@@ -104,6 +104,7 @@ namespace MelteLin.Logics
 
         public void Dispose()
         {
+            _excelApp?.Quit();
             WinComUtils.ReleaseComObject(_excelApp);
         }
 

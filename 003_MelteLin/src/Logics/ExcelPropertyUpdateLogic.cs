@@ -55,6 +55,7 @@ namespace MelteLin.Logics
                         properties[propertyValue.Key].Value = propertyValue.Value;
                     }
                     book.Save();
+                    book.Close(false);
                     logger.Info("属性修改成功：" + mFile);
                 }
                 catch (Exception exp)
@@ -63,7 +64,7 @@ namespace MelteLin.Logics
                     logger.Error(exp);
                 }
             }
-
+            app.Quit();
         }
 
         /// <summary>

@@ -145,6 +145,17 @@ namespace MelteLin.Logics
                         {
                             cell.SetCellFormula(ReplaceText(cellValue, searchOption));
                         }
+                        // 数值和日期的替换结果仍是数值或日期时，保留单元格的类型
+                        else if (cell.CellType == CellType.Numeric && DateUtil.IsCellDateFormatted(cell)
+                            && DateTime.TryParse(ReplaceText(cellValue, searchOption), out DateTime date))
+                        {
+                            cell.SetCellValue(date);
+                        }
+                        else if (cell.CellType == CellType.Numeric && !DateUtil.IsCellDateFormatted(cell)
+                            && double.TryParse(ReplaceText(cellValue, searchOption), out double number))
+                        {
+                            cell.SetCellValue(number);
+                        }
                         else
                         {
                             cell.SetCellValue(ReplaceText(cellValue, searchOption));
@@ -207,6 +218,13 @@ namespace MelteLin.Logics
                     Address = string.Empty,
                     FullText = $"{sheet.Header.Left} {sheet.Header.Center} {sheet.Header.Right}"
                 });
+
+                if (searchOption.IsReplace)
+                {
+                    sheet.Header.Left = ReplaceText(sheet.Header.Left, searchOption);
+                    sheet.Header.Center = ReplaceText(sheet.Header.Center, searchOption);
+                    sheet.Header.Right = ReplaceText(sheet.Header.Right, searchOption);
+                }
             }
             if (IsTextMatch(sheet.Footer.Left, searchOption)
                 || IsTextMatch(sheet.Footer.Center, searchOption)
@@ -219,6 +237,13 @@ namespace MelteLin.Logics
                     Address = string.Empty,
                     FullText = $"{sheet.Footer.Left} {sheet.Footer.Center} {sheet.Footer.Right}"
                 });
+
+                if (searchOption.IsReplace)
+                {
+                    sheet.Footer.Left = ReplaceText(sheet.Footer.Left, searchOption);
+                    sheet.Footer.Center = ReplaceText(sheet.Footer.Center, searchOption);
+                    sheet.Footer.Right = ReplaceText(sheet.Footer.Right, searchOption);
+                }
             }
 
             return matchAreas;
@@ -247,6 +272,11 @@ namespace MelteLin.Logics
                         Address = item.Key.ToString() ?? string.Empty,
                         FullText = commentText
                     });
+
+                    if (searchOption.IsReplace)
+                    {
+                        item.Value.String = sheet.Workbook.GetCreationHelper().CreateRichTextString(ReplaceText(commentText, searchOption));
+                    }
                 }
             }
             return matchAreas;

@@ -115,9 +115,13 @@ static class MsExcelCellDataUtils
             if (r.Value2 is double)
             {
                 // Text is the value as currently displayed. Writing it back makes the stored
-                // number match the visible decimal places.
+                // number match the visible decimal places. A date, percent or currency display is
+                // no plain number and is left as it is.
                 string str = r.Text;
-                r.Value2 = double.Parse(str);
+                if (double.TryParse(str, out double number))
+                {
+                    r.Value2 = number;
+                }
             }
         }
     }
@@ -265,6 +269,10 @@ static class MsExcelCellDataUtils
 
             // Only groups of exactly two cells are compared. Equals compares the boxed Value2
             // values, so the number 1 and the text "1" count as different.
+            if (items.Count() != 2)
+            {
+                continue;
+            }
             if (items.Count() == 2)
             {
                 if (!Equals(items[0].Value.Value2, items[1].Value.Value2))
@@ -623,13 +631,13 @@ static class MsExcelCellDataUtils
         foreach (Range r in range)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(IdCountyCode.Value[rand.Next(0, IdCountyCode.Value.Count - 1)].Key);
+            sb.Append(IdCountyCode.Value[rand.Next(0, IdCountyCode.Value.Count)].Key);
 
             int year = rand.Next(now.Year - 50, now.Year - 10);
-            int month = rand.Next(1, 12);
-            // The day's upper bound is capped using DaysInMonth, so February or a 30-day month
-            // never yields an invalid date.
-            var d = new DateTime(year, month, rand.Next(1, Math.Min(31, DateTime.DaysInMonth(year, month) + 1)));
+            int month = rand.Next(1, 13);
+            // The day's upper bound comes from DaysInMonth, so February or a 30-day month never
+            // yields an invalid date.
+            var d = new DateTime(year, month, rand.Next(1, DateTime.DaysInMonth(year, month) + 1));
             sb.Append(d.ToString("yyyyMMdd"));
 
             sb.Append(rand.Next(1, 999).ToString().PadLeft(3, '0'));

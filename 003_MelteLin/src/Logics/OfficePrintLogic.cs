@@ -109,8 +109,9 @@ namespace MelteLin.Logics {
                 }
             }
             finally {
-                // The Excel instance is released even when a file fails, so no hidden Excel
-                // process is left running.
+                // The Excel instance is quit and released even when a file fails, so no hidden
+                // Excel process is left running.
+                excel.Quit();
                 ReleaseComObject(excel);
             }
         }

@@ -174,8 +174,9 @@ namespace MelteLin.Utils
         public static XLWorkbook OpenExcelFileForRead(string excelFile)
         {
             // FileShare.ReadWrite lets a file that another program already has open for writing
-            // still be read.
-            return new XLWorkbook(new FileStream(excelFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+            // still be read. The workbook is loaded whole, so the file is closed on return.
+            using var stream = new FileStream(excelFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            return new XLWorkbook(stream);
         }
 
         public static XLWorkbook CreateWorkbook()

@@ -20,7 +20,7 @@ namespace MelteLin.Utils
         public static readonly IReadOnlyList<KeyValuePair<string, Encoding>> TextFileEncodings
             = new List<KeyValuePair<string, Encoding>>()
             {
-                new KeyValuePair<string, Encoding>("ANSI", Encoding.ASCII),
+                new KeyValuePair<string, Encoding>("ANSI", Encoding.Default),
                 new KeyValuePair<string, Encoding>("UTF8", Encoding.UTF8),
                 new KeyValuePair<string, Encoding>("GB2312(简体中文)", Encoding.GetEncoding("GB2312")),
                 new KeyValuePair<string, Encoding>("Big5(繁体中文)", Encoding.GetEncoding("Big5")),

@@ -21,7 +21,7 @@ public static partial class NPoiUtils
     /// </summary>
     public static IWorkbook OpenExcelFileForRead(string excelFile)
     {
-        var            inputStream = new FileStream(excelFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+        using var      inputStream = new FileStream(excelFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
         IWorkbook workbook    = new XSSFWorkbook(inputStream);
 
         return workbook;
@@ -40,7 +40,7 @@ public static partial class NPoiUtils
     /// </summary>
     public static IWorkbook OpenExcelFileForWrite(string excelFile)
     {
-        var inputStream = new FileStream(excelFile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+        using var inputStream = new FileStream(excelFile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
         IWorkbook workbook = new XSSFWorkbook(inputStream);
         return workbook;
     }
@@ -273,6 +273,8 @@ public static partial class NPoiUtils
             case CellType.Formula:
                 // Formula cells return the formula text, not its computed result.
                 return cell.CellFormula;
+            case CellType.Error:
+                return FormulaError.ForInt(cell.ErrorCellValue).String;
             default:
                 return cell.RichStringCellValue;
         }
@@ -556,7 +558,7 @@ public static partial class NPoiUtils
             cellStyle.CloneStyleFrom(source.CellStyle);
             destination.CellStyle = cellStyle;
             destination.Hyperlink = source.Hyperlink;
-            // Boolean, blank and error values are not copied, leaving the freshly created
+            // Blank and error values are not copied, leaving the freshly created
             // destination cell blank apart from style, comment and hyperlink.
             switch (source.CellType)
             {
@@ -568,6 +570,9 @@ public static partial class NPoiUtils
                     break;
                 case CellType.String:
                     destination.SetCellValue(source.StringCellValue);
+                    break;
+                case CellType.Boolean:
+                    destination.SetCellValue(source.BooleanCellValue);
                     break;
             }
         }

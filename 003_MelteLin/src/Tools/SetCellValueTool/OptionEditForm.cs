@@ -21,7 +21,7 @@ namespace MelteLin.Tools.SetCellValueTool
             // 数据类型
             cboDataType.ValueMember = "Key";
             cboDataType.DisplayMember = "Value";
-            cboDataType.DataSource = new BindingSource(DataUpdateDetailOption.CellDataCtgrs, null);
+            cboDataType.DataSource = new BindingSource(DataUpdateDetailOption.CellDataCtgrs, string.Empty);
 
             // 修改位置类型
             cboExcelArea.DisplayMember = "Value";
@@ -122,7 +122,7 @@ namespace MelteLin.Tools.SetCellValueTool
                 // items and style.
                 if (DetailOption.ExcelArea is ExcelArea.Header or ExcelArea.Footer)
                 {
-                    cboAddress.SelectedValue = DetailOption.Address;
+                    cboAddress.SelectedItem = DetailOption.Address;
                 }
                 else
                 {
