@@ -58,7 +58,7 @@ namespace MelteLin.Forms
         /// <returns>用户选择的结果</returns>
         public static DialogResult ShowDialog(string message)
         {
-            FileEditConfirmDialog dialog = new FileEditConfirmDialog(message);
+            using FileEditConfirmDialog dialog = new FileEditConfirmDialog(message);
             // The instance ShowDialog() returns OK or Cancel once a button sets DialogResult,
             // which also closes the modal form.
             return dialog.ShowDialog();

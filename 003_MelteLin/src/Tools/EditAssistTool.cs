@@ -295,8 +295,10 @@ namespace MelteLin.Tools
 
         public override void DoDispose()
         {
-            // Read mode is closed on every dispose, whether or not it was ever switched on.
+            // Read mode and same-value marking are closed on every dispose, whether or not they
+            // were ever switched on.
             MsExcelUtils.CloseReadMode();
+            MsExcelUtils.StopMarkSameCell();
         }
     }
 }

@@ -34,8 +34,10 @@ public class RichTextBoxWiter : TextWriter
     }
 
     /// <summary>
-    /// This overload does not append a line break after the formatted text.
+    /// 单个字符、字符数组和空行经由此方法写入
     /// </summary>
+    public override void Write(char value) => Write(value.ToString());
+
     public override void WriteLine(string format, params object[] arg0)
     {
         if (_textBox.Parent.InvokeRequired)
@@ -44,7 +46,7 @@ public class RichTextBoxWiter : TextWriter
         }
         else
         {
-            _textBox.AppendText(string.Format(format, arg0)); // 使用AppendText来插入文本
+            _textBox.AppendText(string.Format(format, arg0) + Environment.NewLine); // 使用AppendText来插入文本
             _textBox.ScrollToCaret();                         // 滚动到插入点
         }
     }
