@@ -68,6 +68,15 @@ public sealed class BravaTorTests : IDisposable
         }
     }
 
+    /// <summary> 运行 click，其间弹出的确认框和消息框都按“确定”关闭 </summary>
+    private static void AnswerOk(Action click)
+    {
+        using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (_, _) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+        timer.Start();
+        click();
+    }
+
     [Fact]
     public void RenamePageAddsFilesAndRulesAndRenames()
     {
@@ -99,13 +108,12 @@ public sealed class BravaTorTests : IDisposable
         Assert.Equal(1, rules[1].RuleNo);
         Assert.Equal(["b1.txt", "a2.txt"], Preview());
 
-        // 开始改名（确认框之后的处理）
-        foreach (DataGridViewRow row in dgv.Rows)
-        {
-            var dir = (string)row.Cells["colFileDirectory"].Value;
-            FileUtils.Move(Path.Combine(dir, (string)row.Cells["colFileNameNow"].Value), dir, (string)row.Cells["colFileNameNew"].Value);
-        }
+        // 改名后各行以新名称为当前名称，再次改名接着改
+        AnswerOk(btnRename.PerformClick);
         Assert.Equal(["a2.txt", "b1.txt"], Directory.GetFiles(_dir).Select(Path.GetFileName).OrderBy(x => x));
+        Assert.Equal(["b11.txt", "a22.txt"], Preview());
+        AnswerOk(btnRename.PerformClick);
+        Assert.Equal(["a22.txt", "b11.txt"], Directory.GetFiles(_dir).Select(Path.GetFileName).OrderBy(x => x));
 
         Get<Button>(page, "btnClearFileList").PerformClick();
         Assert.False(btnRename.Enabled);
@@ -192,6 +200,18 @@ public sealed class BravaTorTests : IDisposable
 
         // 报告以 GB2312 保存
         Assert.Equal("以下2个文件重复。", Encoding.GetEncoding("GB2312").GetString(Encoding.GetEncoding("GB2312").GetBytes("以下2个文件重复。")));
+
+        // 只保留第一个：删除失败的（这里是文件夹）留在列表中，其余照常删除
+        lv.Items.Clear();
+        var group = lv.Groups.Add("g", "以下3个文件重复。");
+        var (keep, folder, gone) = (MakeFile("k.txt"), Path.Combine(_dir, "s"), MakeFile("g.txt"));
+        foreach (var listed in new[] { keep, folder, gone })
+        {
+            lv.Items.Add(new ListViewItem(Path.GetFileName(listed), group) { Tag = listed });
+        }
+        AnswerOk(Get<ToolStripButton>(page, "tsbDeleteAllExceptFirst").PerformClick);
+        Assert.False(File.Exists(gone));
+        Assert.Equal([keep, folder], lv.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
     }
 
     [Fact]
@@ -220,6 +240,7 @@ public sealed class BravaTorTests : IDisposable
         Get<RadioButton>(page, "rdoDisplayTable").Checked = true;
         btnOK.PerformClick();
         Assert.Equal([a, b], lv.Items.Cast<ListViewItem>().Select(x => (string)x.Tag).OrderBy(x => x.Length));
+        Get<ToolStripMenuItem>(page, "tsmiCopyFileFullPath").PerformClick(); // 没有选中行时什么也不复制
 
         // 复制到(将路径加到名称中)的新名称
         var newName = typeof(FileListPage).GetMethod("GetNewNameWithPath", BindingFlags.NonPublic | BindingFlags.Instance)!;
@@ -261,8 +282,11 @@ public sealed class BravaTorTests : IDisposable
     public void WatcherPageLogsChanges()
     {
         var page = Page<FileSystemWatcherPage>("监控文件夹变化");
-        Get<TextBox>(page, "txtSrcDirectory").Text = _dir;
         var btnWatch = Get<Button>(page, "btnWatchFile");
+        Get<TextBox>(page, "txtSrcDirectory").Text = Path.Combine(_dir, "missing");
+        btnWatch.PerformClick(); // 文件夹不存在时不开始监控
+        Assert.Equal("开始监控", btnWatch.Text);
+        Get<TextBox>(page, "txtSrcDirectory").Text = _dir;
         var log = Get<RichTextBox>(page, "fenratraLogBox");
 
         btnWatch.PerformClick();

@@ -223,9 +223,10 @@ namespace BravaTor
                     string targetFileName = (string)item.Cells[colFileNameNew.Name].Value;
                     string directory = (string)item.Cells[colFileDirectory.Name].Value;
                     // The new name is placed in the file's own directory, so files are only
-                    // renamed, never moved elsewhere.
-                    FileUtils.Move(Path.Combine(directory, sourceFileName), directory, targetFileName);
+                    // renamed, never moved elsewhere. The name it got becomes the row's current name.
+                    item.Cells[colFileNameNow.Name].Value = Path.GetFileName(FileUtils.Move(Path.Combine(directory, sourceFileName), directory, targetFileName));
                 }
+                RenameFilesForDisplay();
                 MessageBox.Show("文件已经全部改名成功。", Constant.SoftwareName);
             }
         }

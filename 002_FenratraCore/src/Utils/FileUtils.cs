@@ -37,14 +37,14 @@ namespace Fenratra.Core.Utils
         }
 
         /// <summary>
-        /// 移动文件
+        /// 移动文件，返回移动后的文件路径
         /// </summary>
-        public static void Move(string srcFile, string desDir, string desFileName)
+        public static string Move(string srcFile, string desDir, string desFileName)
         {
-            // A missing source is ignored without error.
+            // A missing source is ignored without error, and its own path comes back.
             if (!File.Exists(srcFile))
             {
-                return;
+                return srcFile;
             }
 
             var desFile = Path.Combine(desDir, desFileName);
@@ -74,6 +74,7 @@ namespace Fenratra.Core.Utils
             }
 
             File.Move(srcFile, desFile);
+            return desFile;
         }
 
         public static void Copy(string srcDir, string desDir, IEnumerable<string> files)

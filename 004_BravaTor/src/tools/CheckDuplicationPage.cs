@@ -161,8 +161,16 @@ namespace BravaTor.tools
             {
                 filesForDelete.ForEach(f =>
                 {
-                    File.Delete(f.Tag.ToString()!);
-                    lvFiles.Items.Remove(f);
+                    try
+                    {
+                        File.Delete(f.Tag.ToString()!);
+                        lvFiles.Items.Remove(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        // 删除失败的文件留在列表中，继续删除其他文件
+                        Console.WriteLine(ex.Message);
+                    }
                 });
                 // After deletion, a group with one item no longer holds a duplicate, so its
                 // remaining row is removed too.
@@ -210,7 +218,7 @@ namespace BravaTor.tools
                         {
                             li.Add(subItem.Text);
                         }
-                        sb.AppendLine(string.Join(",", li));
+                        sb.AppendLine(string.Join(",", li.Select(x => "\"" + x.Replace("\"", "\"\"") + "\"")));
                     }
                 }
                 File.WriteAllText(sfd.FileName, sb.ToString(), Encoding.GetEncoding("GB2312"));
@@ -284,7 +292,10 @@ namespace BravaTor.tools
             {
                 sb.AppendLine(item.Tag!.ToString()!);
             }
-            Clipboard.SetText(sb.ToString().TrimEnd());
+            if (sb.Length > 0)
+            {
+                Clipboard.SetText(sb.ToString().TrimEnd());
+            }
         }
 
         /// <summary>

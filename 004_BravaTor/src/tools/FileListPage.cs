@@ -235,7 +235,10 @@ public partial class FileListPage : BaseToolPage {
         foreach (ListViewItem item in this.lvFiles.SelectedItems) {
             sb.AppendLine((string)item.Tag);
         }
-        Clipboard.SetText(sb.ToString().TrimEnd());
+
+        if (sb.Length > 0) {
+            Clipboard.SetText(sb.ToString().TrimEnd());
+        }
     }
 
     private void tsmiCutFile_Click(object sender, EventArgs e) {
@@ -320,7 +323,7 @@ public partial class FileListPage : BaseToolPage {
             if (File.Exists(itemPath)) {
                 var newNameWithPath = Path.Combine(folder, nameWithPath);
 
-                File.Copy(itemPath, newNameWithPath);
+                File.Copy(itemPath, newNameWithPath, true);
             } else if (Directory.Exists(itemPath)) {
                 // A folder keeps its inner structure beneath its flattened name.
                 var newFolder = Path.Combine(folder, nameWithPath);
@@ -334,7 +337,7 @@ public partial class FileListPage : BaseToolPage {
                          })) {
                     // Strips the folder path and its separator. Folder C:\data\a with file
                     // C:\data\a\x\y.txt gives "x\y.txt".
-                    var newFile = Path.Combine(newFolder, file.Substring(itemPath.Length + 1));
+                    var newFile = Path.Combine(newFolder, file.Substring(itemPath.Length).TrimStart(Path.DirectorySeparatorChar));
                     FileUtils.Copy(file, newFile);
                 }
             }

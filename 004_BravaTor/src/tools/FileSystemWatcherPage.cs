@@ -59,7 +59,17 @@ namespace BravaTor.tools
                 btnWatchFile.Text = "停止监控";
                 ProgressTips.Text = "正在监控文件变化。";
 
-                StartWatchFile();
+                try
+                {
+                    StartWatchFile();
+                }
+                catch (ArgumentException ex)
+                {
+                    // 文件夹为空或不存在时不开始监控
+                    _isWatching = false;
+                    btnWatchFile.Text = "开始监控";
+                    ProgressTips.Text = ex.Message;
+                }
             }
             else
             {
@@ -215,6 +225,11 @@ namespace BravaTor.tools
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                // 关闭页面时停止监控
+                _watcher?.Dispose();
             }
             base.Dispose(disposing);
         }

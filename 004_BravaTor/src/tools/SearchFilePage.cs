@@ -277,18 +277,26 @@ public partial class SearchFilePage : BaseToolPage
 
     private bool HasAnyFile(string dir)
     {
-        if (Directory.GetFiles(dir).Any())
+        try
         {
-            return true;
-        }
-
-        var subDirs = Directory.GetDirectories(dir);
-        foreach (var d in subDirs)
-        {
-            if (HasAnyFile(d))
+            if (Directory.GetFiles(dir).Any())
             {
                 return true;
             }
+
+            var subDirs = Directory.GetDirectories(dir);
+            foreach (var d in subDirs)
+            {
+                if (HasAnyFile(d))
+                {
+                    return true;
+                }
+            }
+        }
+        catch (UnauthorizedAccessException)
+        {
+            // 无法读取的文件夹不当作空文件夹
+            return true;
         }
 
         return false;
@@ -504,14 +512,13 @@ public partial class SearchFilePage : BaseToolPage
         foreach (ListViewItem item in this.lvFiles.SelectedItems)
         {
             var filePath = item.Tag as string;
-            // This uses the live search directory, not the snapshot taken at search time.
-            var newFileName = GetNewNameWithPath(_option.SearchObjDirectory, filePath);
+            // Names are cut against the search directory of the search that listed the files.
+            var newFileName = GetNewNameWithPath(_oldOption.SearchObjDirectory, filePath);
             if (File.Exists(filePath))
             {
                 var newFile = Path.Combine(newFilePath, newFileName);
-                // File.Copy without overwrite throws when the target exists, which stops the
-                // remaining copies.
-                File.Copy(filePath, newFile);
+                // An existing target is overwritten.
+                File.Copy(filePath, newFile, true);
                 continue;
             }
 
@@ -606,7 +613,7 @@ public partial class SearchFilePage : BaseToolPage
                 continue;
             }
 
-            var strArr = line.Split(",", StringSplitOptions.RemoveEmptyEntries);
+            var strArr = line.Split(',');
             if (File.Exists(strArr[0]))
             {
                 AddToFileList(new FileInfo(strArr[0]));
