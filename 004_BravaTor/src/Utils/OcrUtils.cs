@@ -11,19 +11,23 @@ namespace BravaTor.Utils
     public static class OcrUtils
     {
         private static PaddleOCREngine _engine;
+        private static readonly object _engineLock = new object();
         /// <summary>
         /// 获取PaddleOcrSharp实例
         /// </summary>
         /// <returns></returns>
         private static PaddleOCREngine GetEngine()
         {
-            // Lazy creation with no lock, so two threads calling at once can each build an engine.
-            if (_engine == null)
+            // Lazy creation under a lock, so two threads calling at once build only one engine.
+            lock (_engineLock)
             {
-                OCRParameter oCRParameter = new OCRParameter();
+                if (_engine == null)
+                {
+                    OCRParameter oCRParameter = new OCRParameter();
 
-                //初始化Ocr引擎
-                _engine = new PaddleOCREngine(null, oCRParameter);
+                    //初始化Ocr引擎
+                    _engine = new PaddleOCREngine(null, oCRParameter);
+                }
             }
             return _engine;
         }
