@@ -269,10 +269,6 @@ static class MsExcelCellDataUtils
 
             // Only groups of exactly two cells are compared. Equals compares the boxed Value2
             // values, so the number 1 and the text "1" count as different.
-            if (items.Count() != 2)
-            {
-                continue;
-            }
             if (items.Count() == 2)
             {
                 if (!Equals(items[0].Value.Value2, items[1].Value.Value2))
@@ -290,6 +286,10 @@ static class MsExcelCellDataUtils
 
                     continue;
                 }
+            }
+            else
+            {
+                continue;
             }
 
             if (param.EndsWith(".DIFF", StringComparison.OrdinalIgnoreCase))
