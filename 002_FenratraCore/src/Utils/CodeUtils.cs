@@ -11,15 +11,14 @@ namespace Fenratra.Core.Utils
         /// </summary>
         public static int Random(int length)
         {
-            int MinValue = 1;
+            int minValue = 1;
             for (int i = 1; i < length; i++)
             {
-                MinValue *= 10;
+                minValue *= 10;
             }
-            int MaxValue = MinValue * 10;
+            int maxValue = minValue * 10;
 
-            int RandKey = RandomNumberGenerator.GetInt32(MinValue, MaxValue);
-            return RandKey;
+            return RandomNumberGenerator.GetInt32(minValue, maxValue);
         }
         /// <summary>
         /// Both parts come from RandomNumberGenerator. ToString joins them as Key-Code.

@@ -87,9 +87,9 @@ namespace Fenratra.Core.Utils
             {
                 // Each file must lie under srcDir, and its path below srcDir is kept. Example:
                 // with srcDir C:\a, file C:\a\b\c.txt goes to desDir\b\c.txt.
-                var descFile = Path.Combine(desDirFullName, file.Substring(srcDirFullName.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+                var desFile = Path.Combine(desDirFullName, file.Substring(srcDirFullName.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
 
-                Copy(file, descFile);
+                Copy(file, desFile);
             }
         }
 

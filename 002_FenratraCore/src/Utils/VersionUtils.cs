@@ -33,13 +33,13 @@ namespace Fenratra.Core.Utils
             return Assembly.GetEntryAssembly().GetCustomAttribute<AssemblyFileVersionAttribute>().Version;
         }
 
-        public static string GetInformationalVersionn<T>()
+        public static string GetInformationalVersion<T>()
         {
             return typeof(T).Assembly
 #pragma warning disable CS8602 // 解引用可能出现空引用。
             .GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
         }
-        public static string GetInformationalVersionn()
+        public static string GetInformationalVersion()
         {
             return Assembly.GetEntryAssembly()
                 .GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;

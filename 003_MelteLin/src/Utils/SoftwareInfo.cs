@@ -28,7 +28,7 @@ namespace MelteLin.Utils
         /// <summary>
         /// 软件的版本号
         /// </summary>
-        public static readonly string Version = VersionUtils.GetInformationalVersionn();
+        public static readonly string Version = VersionUtils.GetInformationalVersion();
         public static readonly string Author = "示例工作室";
         public const string ContactUS = "联系开发者：support@mail.example";
 

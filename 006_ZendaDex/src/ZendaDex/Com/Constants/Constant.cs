@@ -27,7 +27,7 @@ public class Constant
     static Constant()
     {
         // The informational version comes from the assembly and is not checked for null here.
-        SoftwareVer = VersionUtils.GetInformationalVersionn<Constant>()!;
+        SoftwareVer = VersionUtils.GetInformationalVersion<Constant>()!;
         SoftwareName = "万能工具箱";
         SoftwareShortName = "万能工具箱";
     }
