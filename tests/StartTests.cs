@@ -32,7 +32,7 @@ public class StartTests
         Assert.Same(form, node.ToolPage.FindForm());
 
         // 恢复经典右键菜单 / 恢复Win11默认右键菜单设置
-        var buttons = node.ToolPage.Controls.Find("button1", true).Concat(node.ToolPage.Controls.Find("button2", true)).Cast<Button>().ToArray();
+        var buttons = node.ToolPage.Controls.Find("btnClassicContextMenu", true).Concat(node.ToolPage.Controls.Find("btnDefaultContextMenu", true)).Cast<Button>().ToArray();
         var keyName = AlraRen.Tools.WinConfigTool.Win11ContextMenuKey;
         buttons[0].PerformClick();
         using (var key = Registry.CurrentUser.OpenSubKey(keyName + @"\InprocServer32"))

@@ -24,7 +24,7 @@ namespace AlraRen.Tools
         /// </summary>
         public const string Win11ContextMenuKey = @"Software\Classes\CLSID\{86ca1aa0-34aa-4e8b-a509-50c905bae2a2}";
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btnClassicContextMenu_Click(object sender, System.EventArgs e)
         {
             // InprocServer32 的默认值为空时，Win11 显示经典右键菜单
             using (var key = Registry.CurrentUser.CreateSubKey(Win11ContextMenuKey + @"\InprocServer32"))
@@ -34,7 +34,7 @@ namespace AlraRen.Tools
             StatusTips.Text = "已恢复经典右键菜单，重启资源管理器后生效。";
         }
 
-        private void button2_Click(object sender, System.EventArgs e)
+        private void btnDefaultContextMenu_Click(object sender, System.EventArgs e)
         {
             Registry.CurrentUser.DeleteSubKeyTree(Win11ContextMenuKey, false);
             StatusTips.Text = "已恢复Win11默认右键菜单设置，重启资源管理器后生效。";
@@ -60,8 +60,8 @@ namespace AlraRen.Tools
             panelHeader = new Panel();
             panelBody = new Panel();
             gbWin11ContextMenu = new GroupBox();
-            button1 = new Button();
-            button2 = new Button();
+            btnClassicContextMenu = new Button();
+            btnDefaultContextMenu = new Button();
             panelHeader.SuspendLayout();
             panelBody.SuspendLayout();
             gbWin11ContextMenu.SuspendLayout();
@@ -102,8 +102,8 @@ namespace AlraRen.Tools
             // 
             // gbWin11ContextMenu
             // 
-            gbWin11ContextMenu.Controls.Add(button2);
-            gbWin11ContextMenu.Controls.Add(button1);
+            gbWin11ContextMenu.Controls.Add(btnDefaultContextMenu);
+            gbWin11ContextMenu.Controls.Add(btnClassicContextMenu);
             gbWin11ContextMenu.Location = new System.Drawing.Point(13, 6);
             gbWin11ContextMenu.Name = "gbWin11ContextMenu";
             gbWin11ContextMenu.Size = new System.Drawing.Size(554, 209);
@@ -111,25 +111,25 @@ namespace AlraRen.Tools
             gbWin11ContextMenu.TabStop = false;
             gbWin11ContextMenu.Text = "调整Win11系统配置";
             // 
-            // button1
+            // btnClassicContextMenu
             // 
-            button1.Location = new System.Drawing.Point(19, 40);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(164, 47);
-            button1.TabIndex = 0;
-            button1.Text = "恢复经典右键菜单";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += button1_Click;
+            btnClassicContextMenu.Location = new System.Drawing.Point(19, 40);
+            btnClassicContextMenu.Name = "btnClassicContextMenu";
+            btnClassicContextMenu.Size = new System.Drawing.Size(164, 47);
+            btnClassicContextMenu.TabIndex = 0;
+            btnClassicContextMenu.Text = "恢复经典右键菜单";
+            btnClassicContextMenu.UseVisualStyleBackColor = true;
+            btnClassicContextMenu.Click += btnClassicContextMenu_Click;
             // 
-            // button2
+            // btnDefaultContextMenu
             // 
-            button2.Location = new System.Drawing.Point(300, 40);
-            button2.Name = "button2";
-            button2.Size = new System.Drawing.Size(235, 52);
-            button2.TabIndex = 1;
-            button2.Text = "恢复Win11默认右键菜单设置";
-            button2.UseVisualStyleBackColor = true;
-            button2.Click += button2_Click;
+            btnDefaultContextMenu.Location = new System.Drawing.Point(300, 40);
+            btnDefaultContextMenu.Name = "btnDefaultContextMenu";
+            btnDefaultContextMenu.Size = new System.Drawing.Size(235, 52);
+            btnDefaultContextMenu.TabIndex = 1;
+            btnDefaultContextMenu.Text = "恢复Win11默认右键菜单设置";
+            btnDefaultContextMenu.UseVisualStyleBackColor = true;
+            btnDefaultContextMenu.Click += btnDefaultContextMenu_Click;
             // 
             // WinConfigTool
             // 
@@ -152,8 +152,8 @@ namespace AlraRen.Tools
         private Panel panelHeader;
         private Panel panelBody;
         private GroupBox gbWin11ContextMenu;
-        private Button button1;
-        private Button button2;
+        private Button btnClassicContextMenu;
+        private Button btnDefaultContextMenu;
 
         #endregion
     }
