@@ -22,7 +22,7 @@ namespace MelteLin.Tools
         {
             InitializeComponent();
 
-            NeetTopMost = true;
+            NeedTopMost = true;
             // This overrides the designer width of 120 so the button starts at the same width the
             // normal mode restores in the switch handler.
             btnSwitchMode.Width = 200;

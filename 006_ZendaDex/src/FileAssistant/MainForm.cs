@@ -70,7 +70,7 @@ namespace FileAssistant
             page.ToolName = e.Node.Text;
             panelPage.Controls.Clear();
             panelPage.Controls.Add(page);
-            TopMost = page.NeetTopMost;
+            TopMost = page.NeedTopMost;
             if (!_shownPages.Contains(page)) _shownPages.Add(page);
             page.OnToolShow();
         }
