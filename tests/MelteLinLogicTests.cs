@@ -159,7 +159,7 @@ public class MelteLinLogicTests : IDisposable
         var option = new ExcelPropertyUpdateOption { SourceFileDirectory = Src, FileNamePattern = "*.xlsx" };
         option.PropertyValues["Title"] = "标题";
         option.PropertyValues["Company"] = "公司";
-        ExcelPropertyUpdateLogic.UpdateProperties2(option);
+        ExcelPropertyUpdateLogic.UpdatePropertiesWithClosedXml(option);
         foreach (var (file, text) in new[] { (a, "x"), (b, "y") })
         {
             using var wb = new XLWorkbook(file);
@@ -288,7 +288,7 @@ public class MelteLinLogicTests : IDisposable
         var overview = Log(() => ExcelOverviewLogic.GetOverview(new() { SourceFileDirectory = Src, FileNamePattern = "*.xlsx" }));
         Assert.Contains("获取文件概况失败：" + bad, overview);
         Assert.Contains("工作表1：S", overview);
-        var update = Log(() => ExcelPropertyUpdateLogic.UpdateProperties2(new() { SourceFileDirectory = Src, FileNamePattern = "*.xlsx", PropertyValues = { ["Title"] = "标题" } }));
+        var update = Log(() => ExcelPropertyUpdateLogic.UpdatePropertiesWithClosedXml(new() { SourceFileDirectory = Src, FileNamePattern = "*.xlsx", PropertyValues = { ["Title"] = "标题" } }));
         Assert.Contains("属性修改失败：" + bad, update);
         Assert.Contains("属性修改成功：" + good, update);
     }

@@ -179,7 +179,7 @@ public class MelteLinTests : IDisposable
         rules.Rows.Add("S1", "=SUM(B1:B2)", "合计");
         rules.Rows.Add("S2", "A1", "备注");
 
-        var data = ExcelDataCollecteLogic.CollectData((ExcelDataCollectOption)Call(page, "GetOption"));
+        var data = ExcelDataCollectLogic.CollectData((ExcelDataCollectOption)Call(page, "GetOption"));
         Assert.Equal(new[] { "a.xlsx|10|15|", "b.xlsx|7|8|z" }, data.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(s => s));
         File.Open(a, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose(); // 读完的文件已关闭
 
@@ -236,7 +236,7 @@ public class MelteLinTests : IDisposable
             BatchFillInLogic.GenerateDetailFiles((BatchFillInOption)Call(page, "GetOption"));
             Ctl<TextBox>(page, "txtDetailFileTemplate").Text = Path.Combine(_dir, "模板.txt");
             Ctl<TextBox>(page, "txtSaveToFileName").Text = "${No}.txt";
-            Ctl<NumericUpDown>(page, "numericUpDown1").Value = 2; // 递增行数
+            Ctl<NumericUpDown>(page, "nudListFileRowNoStep").Value = 2; // 递增行数
             BatchFillInLogic.GenerateDetailFiles((BatchFillInOption)Call(page, "GetOption"));
         }
         finally
@@ -273,7 +273,7 @@ public class MelteLinTests : IDisposable
         Ctl<TextBox>(page, "txtExcelDir").Text = _dir;
         Ctl<TextBox>(page, "txtFileNamePattern").Text = ".xlsx";
         Ctl<ComboBox>(page, "cboFileMatchType").SelectedItem = FileMatchType.EndWithString;
-        var log = Ctl<RichTextBox>(page, "rtbDataUpdateLog");
+        var log = Ctl<RichTextBox>(page, "rtbLog");
 
         RunHandler(page, "btnExecute_Click", () => log.Text.Contains("结束:" + a) && log.Text.Contains("结束:" + b));
         Assert.Contains("已添加工作表：工作表一览", log.Text);
@@ -289,7 +289,7 @@ public class MelteLinTests : IDisposable
         File.WriteAllText(second, "WorkBook.GetSheet(\"工作表一览\").GetRow(0).CreateCell(2).SetCellValue(\"ok\");\nCSharpScriptUtils.SaveWorkBook(WorkBook, ExcelFile);");
         var shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExtensionScripts", "添加工作表一览.csst");
 
-        CSharpScriptExecuteLogic.ExecuteCScript(new CSharpScriptExecuteOption
+        CSharpScriptExecuteLogic.ExecuteCSharpScript(new CSharpScriptExecuteOption
         {
             ExcelDirectory = _dir, FileNamePattern = "a.xlsx",
             DetailOptions = [new() { ScriptFile = shipped }, new() { ScriptFile = second }]
@@ -443,7 +443,7 @@ public class MelteLinTests : IDisposable
     public void IdNumberFunctionsUseTheRegionTable()
     {
         const string id = "11010519491231002X";
-        var results = new[] { "GetHomeTownById", "GetSexById", "GeBirthdayById", "GetAgeById" }.Select(f => Values(Do(f, Cells(id)))[0]);
+        var results = new[] { "GetHomeTownById", "GetSexById", "GetBirthdayById", "GetAgeById" }.Select(f => Values(Do(f, Cells(id)))[0]);
         var today = DateTime.Today;
         Assert.Equal(new object[] { "北京市市辖区朝阳区", "女", "1949年12月31日", today.Year - 1950 + (today.Month == 12 && today.Day == 31 ? 1 : 0) }, results);
 
@@ -470,7 +470,7 @@ public class MelteLinTests : IDisposable
         Assert.Equal(50, picked.Distinct().Count(n => known.Contains(n + "\n")));
         Assert.Equal(new object[] { "**一次最多生成50个姓名**", null }, Values(names).Skip(50));
         var phones = Cells(null, null);
-        Do("FillRandomMobilNo", phones);
+        Do("FillRandomMobileNo", phones);
         Assert.All(Values(phones), p => Assert.Matches("^1[3-8][0-9]{9}$", (string)p));
 
         var rows = Grid([1.0, "a"], [2.0, "b"], [3.0, "c"]);

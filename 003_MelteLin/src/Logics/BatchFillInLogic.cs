@@ -188,10 +188,10 @@ public static class BatchFillInLogic
 
         // The start row is 1-based in the options while NPOI rows are 0-based, e.g. start row 2
         // reads row index 1.
-        var begin_row_no = options.ListFileDataStartRowNo - 1;
-        var end_no = sheet.LastRowNum;
+        var startRowIndex = options.ListFileDataStartRowNo - 1;
+        var lastRowIndex = sheet.LastRowNum;
         // A step of 0 or less would never end the loop; a step of 2 reads every other row.
-        for (var i = begin_row_no; i <= end_no; i = i + options.ListFileDataRowNoStepIncrese)
+        for (var i = startRowIndex; i <= lastRowIndex; i = i + options.ListFileDataRowNoStepIncrese)
         {
 
             // An empty row gives null here and is skipped.

@@ -42,16 +42,16 @@ public class CSharpScriptExecuteLogic
     }
     #endregion
 
-    public static async Task ExecuteCScriptAsync(CSharpScriptExecuteOption option)
+    public static async Task ExecuteCSharpScriptAsync(CSharpScriptExecuteOption option)
     {
         await Task.Run(() => {
 
-            ExecuteCScript(option);
+            ExecuteCSharpScript(option);
 
         });
     }
 
-    public static void ExecuteCScript(CSharpScriptExecuteOption option)
+    public static void ExecuteCSharpScript(CSharpScriptExecuteOption option)
     {
 
         // Each script opens the file afresh, so it sees what the script before it saved; nothing

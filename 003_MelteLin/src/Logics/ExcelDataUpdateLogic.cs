@@ -18,7 +18,7 @@ public class ExcelCellDataUpdateLogic
 
     #region 静态方法
 
-    public static async Task UpdateCellDataAasync(ExcelDataUpdateOption configs)
+    public static async Task UpdateCellDataAsync(ExcelDataUpdateOption configs)
     {
         await Task.Run(() => {
 
@@ -49,7 +49,7 @@ public class ExcelCellDataUpdateLogic
                     var sheetName = cellSettingGroup.Key;
 
                     var targetSheets = new List<ISheet>();
-                    if (sheetName == "*")
+                    if (sheetName == ComConst.All)
                     {
                         targetSheets.AddRange(workbook.GetWorkSheets());
                     }

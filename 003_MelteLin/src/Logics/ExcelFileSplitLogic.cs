@@ -64,9 +64,9 @@ namespace MelteLin.Logics
                 logger.Info("拆分工作表：" + worksheet.SheetName);
                 // Output name is the source name plus "_" and the sheet name, keeping the source
                 // extension, e.g. Sales.xlsx with sheet Jan gives Sales_Jan.xlsx.
-                string splitedFileName = Path.GetFileNameWithoutExtension(mFile) + "_" + worksheet.SheetName + Path.GetExtension(mFile);
+                string splitFileName = Path.GetFileNameWithoutExtension(mFile) + "_" + worksheet.SheetName + Path.GetExtension(mFile);
                 // GetDirectoryName returns null for a root path, so the root is used instead.
-                string outputFilePath = Path.Combine(Path.GetDirectoryName(mFile) ?? Path.GetPathRoot(mFile), splitedFileName);
+                string outputFilePath = Path.Combine(Path.GetDirectoryName(mFile) ?? Path.GetPathRoot(mFile), splitFileName);
                 // Maps the path under the source directory to the same relative place under the
                 // save directory.
                 string saveToFile = EtkFileUtils.GetModifySaveToFilePath(option.ExcelFilesDirectory, outputFilePath, option.SaveToDirectory);

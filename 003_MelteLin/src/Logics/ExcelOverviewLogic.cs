@@ -28,9 +28,9 @@ namespace MelteLin.Logics
             List<string> mFiles = EtkFileUtils.GetExcelFiles(option.SourceFileDirectory, option.FileNamePattern, option.ContainsSubDirectory, false);
             // Maps orientation to text; any value other than landscape or portrait shows as
             // default.
-            Func<XLPageOrientation, string> convertOrientation = (XLPageOrientation xLPageOrientation) =>
+            Func<XLPageOrientation, string> convertOrientation = (XLPageOrientation orientation) =>
             {
-                return xLPageOrientation == XLPageOrientation.Landscape ? "横向" : xLPageOrientation == XLPageOrientation.Portrait ? "纵向" : "默认";
+                return orientation == XLPageOrientation.Landscape ? "横向" : orientation == XLPageOrientation.Portrait ? "纵向" : "默认";
             };
 
             foreach (string mFile in mFiles)

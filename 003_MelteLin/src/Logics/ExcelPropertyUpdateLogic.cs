@@ -19,7 +19,7 @@ namespace MelteLin.Logics
             await Task.Run(() =>
             {
                 // The async entry uses the ClosedXML path, which needs no Excel installation.
-                UpdateProperties2(option);
+                UpdatePropertiesWithClosedXml(option);
             });
         }
 
@@ -71,7 +71,7 @@ namespace MelteLin.Logics
         /// Rewrites each file in place: it is loaded fully first, then the same path is truncated
         /// and saved over.
         /// </summary>
-        public static void UpdateProperties2(ExcelPropertyUpdateOption option)
+        public static void UpdatePropertiesWithClosedXml(ExcelPropertyUpdateOption option)
         {
             List<string> mFiles = EtkFileUtils.GetExcelFiles(option.SourceFileDirectory, option.FileNamePattern, option.ContainsSubDirectory, false);
             foreach (string mFile in mFiles)

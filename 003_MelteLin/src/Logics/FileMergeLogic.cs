@@ -39,17 +39,17 @@ namespace MelteLin.Logics
                 // Every matched file that is not recognised as Excel is treated as CSV in the loop
                 // below.
                 var excelFiles = EtkFileUtils.GetExcelFiles(option.ExcelFilesDirectory, option.FileNamePattern, option.ContainsSubDirectory, true);
-                IWorkbook mergeworkbook = NPoiUtils.NewWorkbook();
+                IWorkbook mergeWorkbook = NPoiUtils.NewWorkbook();
                 foreach (var mFile in excelFiles)
                 {
                     logger.Info("开始合并：" + mFile);
                     if (ExcelUtils.IsExcelFile(mFile))
                     {
-                        MergeExcelFile(mergeworkbook, mFile, option.MergeSheetContentWithSameName);
+                        MergeExcelFile(mergeWorkbook, mFile, option.MergeSheetContentWithSameName);
                     }
                     else
                     {
-                        MergeCsvFile(mergeworkbook, mFile, option.CsvEncoding, option.MergeSheetContentWithSameName);
+                        MergeCsvFile(mergeWorkbook, mFile, option.CsvEncoding, option.MergeSheetContentWithSameName);
                     }
                     logger.Info("合并成功。");
                 }
@@ -59,8 +59,8 @@ namespace MelteLin.Logics
                 // placed next to the directory, not inside it.
                 string newFileName = Path.GetFullPath(option.ExcelFilesDirectory);
                 newFileName = newFileName + "_" + DateTime.Now.ToString("yyyy-MM-dd.HHmmss") + ".xlsx";
-                NPoiUtils.Save(mergeworkbook, newFileName);
-                mergeworkbook.Close();
+                NPoiUtils.Save(mergeWorkbook, newFileName);
+                mergeWorkbook.Close();
                 logger.Info("合并后文件：" + newFileName);
                 return newFileName;
             }
@@ -79,17 +79,17 @@ namespace MelteLin.Logics
         /// Each sheet is either appended below a same-named sheet or copied in whole under a name
         /// that is free.
         /// </summary>
-        private static void MergeExcelFile(IWorkbook mergeworkbook, string mFile, bool mergeSheetContentWithSameName)
+        private static void MergeExcelFile(IWorkbook mergeWorkbook, string mFile, bool mergeSheetContentWithSameName)
         {
             var tempWorkBook = NPoiUtils.OpenExcelFileForRead(mFile);
             var sheets = NPoiUtils.GetWorkSheets(tempWorkBook, null);
             foreach (var sheet in sheets)
             {
-                var targetSheetName = GetSheetName(mergeworkbook, sheet.SheetName, mergeSheetContentWithSameName);
+                var targetSheetName = GetSheetName(mergeWorkbook, sheet.SheetName, mergeSheetContentWithSameName);
                 if (targetSheetName.IsMergeToExistingSheet)
                 {
                     // 将sheet数据合并到名称相同的工作表里
-                    var existingSheet = mergeworkbook.GetSheet(targetSheetName.mergeNameSheetName);
+                    var existingSheet = mergeWorkbook.GetSheet(targetSheetName.mergeNameSheetName);
                     // Appended data starts on the row right after the existing sheet's last row.
                     int offset = existingSheet.LastRowNum;
                     IRow newRow = existingSheet.CreateRow(offset + 1);
@@ -103,7 +103,7 @@ namespace MelteLin.Logics
                 else
                 {
                     // sheet不重名的直接复制
-                    sheet.CopyTo(mergeworkbook, targetSheetName.mergeNameSheetName, true, true);
+                    sheet.CopyTo(mergeWorkbook, targetSheetName.mergeNameSheetName, true, true);
                     logger.Info("工作表：" + sheet.SheetName + " -> " + targetSheetName.mergeNameSheetName);
                 }
             }
@@ -114,11 +114,11 @@ namespace MelteLin.Logics
         /// Returns the sheet name to use and whether the data should be appended to an existing
         /// sheet rather than copied into a new one.
         /// </summary>
-        private static (string mergeNameSheetName, bool IsMergeToExistingSheet) GetSheetName(IWorkbook mergeworkbook, string sheetName, bool mergeSheetContentWithSameName)
+        private static (string mergeNameSheetName, bool IsMergeToExistingSheet) GetSheetName(IWorkbook mergeWorkbook, string sheetName, bool mergeSheetContentWithSameName)
         {
             // 获取sheet名称
             string mergeNameSheetName = sheetName;
-            var existingSheet = mergeworkbook.GetSheet(mergeNameSheetName);
+            var existingSheet = mergeWorkbook.GetSheet(mergeNameSheetName);
             // 判断名称是否已经存在
             if (existingSheet != null)
             {
@@ -133,7 +133,7 @@ namespace MelteLin.Logics
                     {
                         i++;
                         mergeNameSheetName = $"{sheetName}_{i}";
-                        existingSheet = mergeworkbook.GetSheet(mergeNameSheetName);
+                        existingSheet = mergeWorkbook.GetSheet(mergeNameSheetName);
                     }
                     return (mergeNameSheetName, false);
                 }
@@ -152,23 +152,23 @@ namespace MelteLin.Logics
         /// A CSV becomes a sheet named after the file without its extension, or is appended to a
         /// sheet of that name when same-name merging is on.
         /// </summary>
-        private static void MergeCsvFile(IWorkbook mergeworkbook, string mFile, Encoding csvEncoding, bool mergeSheetContentWithSameName)
+        private static void MergeCsvFile(IWorkbook mergeWorkbook, string mFile, Encoding csvEncoding, bool mergeSheetContentWithSameName)
         {
             var csvRows = CsvUtils.ReadCsvFile(mFile, csvEncoding);
             string mergeNameSheetName = Path.GetFileNameWithoutExtension(mFile);
-            var targetSheetName = GetSheetName(mergeworkbook, mergeNameSheetName, mergeSheetContentWithSameName);
+            var targetSheetName = GetSheetName(mergeWorkbook, mergeNameSheetName, mergeSheetContentWithSameName);
             ISheet? tempSheet = null;
             int offset = 0;
             // 是否合并到已有的工作表上
             if (targetSheetName.IsMergeToExistingSheet)
             {
-                tempSheet = mergeworkbook.GetSheet(targetSheetName.mergeNameSheetName);
+                tempSheet = mergeWorkbook.GetSheet(targetSheetName.mergeNameSheetName);
                 // Appending starts one row below the current last row of the existing sheet.
                 offset = tempSheet.LastRowNum + 1;
             }
             else
             {
-                tempSheet = mergeworkbook.CreateSheet(targetSheetName.mergeNameSheetName);
+                tempSheet = mergeWorkbook.CreateSheet(targetSheetName.mergeNameSheetName);
                 offset = 0;
             }
             for (int i = 0; i < csvRows.Count; i++)

@@ -100,10 +100,7 @@ static class MsExcelCellDataUtils
         {
             if (r.Value2 is string str)
             {
-                string temp = str.Trim();
-                temp = temp.Replace(" ", "").Replace("\t", "");
-
-                r.Value2 = temp;
+                r.Value2 = str.Trim().Replace(" ", "").Replace("\t", "");
             }
         }
     }
@@ -337,15 +334,15 @@ static class MsExcelCellDataUtils
 
     public static void HighlightSelectionAreaCell(Range range, string param)
     {
-        List<KeyValuePair<object, Range>> _lstRange = new List<KeyValuePair<object, Range>>();
+        List<KeyValuePair<object, Range>> valueCellPairs = new List<KeyValuePair<object, Range>>();
 
         foreach (Range r in range)
         {
-            _lstRange.Add(new KeyValuePair<object, Range>(r.Value2, r));
+            valueCellPairs.Add(new KeyValuePair<object, Range>(r.Value2, r));
         }
 
         // Grouping uses Value2 equality, so empty cells (null) form a group of their own.
-        var g = _lstRange.GroupBy(x => x.Key);
+        var g = valueCellPairs.GroupBy(x => x.Key);
 
         MarkColor color = new MarkColor();
 
@@ -444,7 +441,7 @@ static class MsExcelCellDataUtils
         }
     }
 
-    public static void GeBirthdayById(Range range, string param)
+    public static void GetBirthdayById(Range range, string param)
     {
         foreach (Range r in range)
         {
@@ -596,7 +593,7 @@ static class MsExcelCellDataUtils
         }
     }
 
-    public static void FillRandomMobilNo(Range range, string param)
+    public static void FillRandomMobileNo(Range range, string param)
     {
         Random rand = new Random();
 
@@ -607,8 +604,8 @@ static class MsExcelCellDataUtils
             sb.Append(rand.Next(3, 9)); //设置手机第二位数
 
             // PadLeft keeps the tail at least nine digits, giving an 11-character number.
-            string moblieNo = rand.Next(100000, 999999999).ToString().PadLeft(9, '0');
-            sb.Append(moblieNo);
+            string mobileNo = rand.Next(100000, 999999999).ToString().PadLeft(9, '0');
+            sb.Append(mobileNo);
 
             r.Value2 = sb.ToString();
         }
@@ -652,14 +649,14 @@ static class MsExcelCellDataUtils
 
     public static void FillRandomPeopleName(Range range, string param)
     {
-        var ass = System.Reflection.Assembly.GetAssembly(typeof(HtbGlobalData));
+        var assembly = System.Reflection.Assembly.GetAssembly(typeof(HtbGlobalData));
 
-        if (ass == null)
+        if (assembly == null)
         {
             return;
         }
 
-        using (var stream = ass.GetManifestResourceStream("ZendaDex.Com.Datas.PeopleName"))
+        using (var stream = assembly.GetManifestResourceStream("ZendaDex.Com.Datas.PeopleName"))
         {
             if (stream == null)
             {

@@ -43,7 +43,6 @@ namespace MelteLin.Logics {
                 // A failure on one target is logged and the loop goes on to the next file, so one
                 // bad workbook does not stop the batch.
                 try {
-                    var fileFullPath = Path.GetFullPath(file);
                     var copyDesBook = NPoiUtils.OpenExcelFileForRead(file);
 
                     // 迭代需要复制的工作表

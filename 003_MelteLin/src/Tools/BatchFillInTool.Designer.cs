@@ -31,7 +31,7 @@ namespace MelteLin.Tools
             components = new System.ComponentModel.Container();
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             panel3 = new Panel();
-            numericUpDown1 = new NumericUpDown();
+            nudListFileRowNoStep = new NumericUpDown();
             nudListFileStartRowNo = new NumericUpDown();
             label7 = new Label();
             txtDetailFileTemplate = new TextBox();
@@ -68,7 +68,7 @@ namespace MelteLin.Tools
             tsmiClearConfig = new ToolStripMenuItem();
             toolStripSeparator2 = new ToolStripSeparator();
             panel3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)numericUpDown1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)nudListFileRowNoStep).BeginInit();
             ((System.ComponentModel.ISupportInitialize)nudListFileStartRowNo).BeginInit();
             panelHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)splitContainer1).BeginInit();
@@ -84,7 +84,7 @@ namespace MelteLin.Tools
             // 
             // panel3
             // 
-            panel3.Controls.Add(numericUpDown1);
+            panel3.Controls.Add(nudListFileRowNoStep);
             panel3.Controls.Add(nudListFileStartRowNo);
             panel3.Controls.Add(label7);
             panel3.Controls.Add(txtDetailFileTemplate);
@@ -105,16 +105,16 @@ namespace MelteLin.Tools
             panel3.Size = new Size(952, 122);
             panel3.TabIndex = 5;
             // 
-            // numericUpDown1
+            // nudListFileRowNoStep
             // 
-            numericUpDown1.Location = new Point(380, 38);
-            numericUpDown1.Margin = new Padding(2, 2, 2, 2);
-            numericUpDown1.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
-            numericUpDown1.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            numericUpDown1.Name = "numericUpDown1";
-            numericUpDown1.Size = new Size(89, 23);
-            numericUpDown1.TabIndex = 7;
-            numericUpDown1.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            nudListFileRowNoStep.Location = new Point(380, 38);
+            nudListFileRowNoStep.Margin = new Padding(2, 2, 2, 2);
+            nudListFileRowNoStep.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            nudListFileRowNoStep.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            nudListFileRowNoStep.Name = "nudListFileRowNoStep";
+            nudListFileRowNoStep.Size = new Size(89, 23);
+            nudListFileRowNoStep.TabIndex = 7;
+            nudListFileRowNoStep.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // nudListFileStartRowNo
             // 
@@ -499,7 +499,7 @@ namespace MelteLin.Tools
             Size = new Size(952, 588);
             panel3.ResumeLayout(false);
             panel3.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)numericUpDown1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)nudListFileRowNoStep).EndInit();
             ((System.ComponentModel.ISupportInitialize)nudListFileStartRowNo).EndInit();
             panelHeader.ResumeLayout(false);
             splitContainer1.Panel1.ResumeLayout(false);
@@ -546,7 +546,7 @@ namespace MelteLin.Tools
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem tsmiClearConfig;
         private ToolStripSeparator toolStripSeparator2;
-        private NumericUpDown numericUpDown1;
+        private NumericUpDown nudListFileRowNoStep;
         private Label label7;
         private FlowLayoutPanel flowLayoutPanel1;
         private Button btnDelOption;

@@ -59,7 +59,7 @@ namespace MelteLin.Tools
                 ListFile = txtListFile.Text,
                 ListFileWorkSheetName = txtListFileSheet.Text,
                 ListFileDataStartRowNo = Convert.ToInt32(nudListFileStartRowNo.Value),
-                ListFileDataRowNoStepIncrese = Convert.ToInt32(numericUpDown1.Value),
+                ListFileDataRowNoStepIncrese = Convert.ToInt32(nudListFileRowNoStep.Value),
                 DetailFileTemplate = txtDetailFileTemplate.Text,
                 SaveToDirectory = txtSaveToDirectory.Text,
                 SaveToFileNamePattern = txtSaveToFileName.Text,
@@ -76,8 +76,8 @@ namespace MelteLin.Tools
                 // option.
                 option.DetailOption.Add(new BatchFillInItemOption()
                 {
-                    ListFileColumnNameOrFormular = (string)row.Cells[0].Value!,
-                    ItemName = (string)row.Cells[1].Value!,
+                    ListFileColumnNameOrFormular = (string)row.Cells[colColumn.Index].Value!,
+                    ItemName = (string)row.Cells[colVarName.Index].Value!,
 
                 });
             }
@@ -92,7 +92,7 @@ namespace MelteLin.Tools
             // The start-row control only accepts values from 1 to 999999999, so whatever is
             // assigned here must fall in that range.
             nudListFileStartRowNo.Value = config?.ListFileDataStartRowNo ?? 1;
-            numericUpDown1.Value = config?.ListFileDataRowNoStepIncrese ?? 1;
+            nudListFileRowNoStep.Value = config?.ListFileDataRowNoStepIncrese ?? 1;
             txtDetailFileTemplate.Text = config?.DetailFileTemplate;
             txtSaveToDirectory.Text = config?.SaveToDirectory;
             txtSaveToFileName.Text = config?.SaveToFileNamePattern;

@@ -34,7 +34,7 @@ namespace MelteLin.Tools
 			chkContainSubDir = new CheckBox();
 			txtExcelDir = new TextBox();
 			btnSelectDirectory = new Button();
-			btnSetValue = new Button();
+			btnCollect = new Button();
 			lblTitle = new Label();
 			label2 = new Label();
 			panelHeader = new Panel();
@@ -118,17 +118,17 @@ namespace MelteLin.Tools
 			btnSelectDirectory.UseVisualStyleBackColor = true;
 			btnSelectDirectory.Click += btnSelectDirectory_Click;
 			// 
-			// btnSetValue
+			// btnCollect
 			// 
-			btnSetValue.Dock = DockStyle.Right;
-			btnSetValue.Location = new Point(777, 4);
-			btnSetValue.Margin = new Padding(2);
-			btnSetValue.Name = "btnSetValue";
-			btnSetValue.Size = new Size(112, 36);
-			btnSetValue.TabIndex = 1;
-			btnSetValue.Text = "开始归集";
-			btnSetValue.UseVisualStyleBackColor = true;
-			btnSetValue.Click += btnSetValue_Click;
+			btnCollect.Dock = DockStyle.Right;
+			btnCollect.Location = new Point(777, 4);
+			btnCollect.Margin = new Padding(2);
+			btnCollect.Name = "btnCollect";
+			btnCollect.Size = new Size(112, 36);
+			btnCollect.TabIndex = 1;
+			btnCollect.Text = "开始归集";
+			btnCollect.UseVisualStyleBackColor = true;
+			btnCollect.Click += btnCollect_Click;
 			// 
 			// lblTitle
 			// 
@@ -157,7 +157,7 @@ namespace MelteLin.Tools
 			// panelHeader
 			// 
 			panelHeader.BackColor = SystemColors.HotTrack;
-			panelHeader.Controls.Add(btnSetValue);
+			panelHeader.Controls.Add(btnCollect);
 			panelHeader.Controls.Add(btnMenu);
 			panelHeader.Controls.Add(lblTitle);
 			panelHeader.Dock = DockStyle.Top;
@@ -446,7 +446,7 @@ namespace MelteLin.Tools
 		private CheckBox chkContainSubDir;
 		private TextBox txtExcelDir;
 		private Button btnSelectDirectory;
-		private Button btnSetValue;
+		private Button btnCollect;
 		private Label lblTitle;
 		private Label label2;
 		private Panel panelHeader;

@@ -28,7 +28,7 @@ namespace MelteLin.Tools
 		#region 页面事件
 
 
-		private async void btnSetValue_Click(object sender, EventArgs e)
+		private async void btnCollect_Click(object sender, EventArgs e)
 		{
 			var option = GetOption();
 
@@ -41,7 +41,7 @@ namespace MelteLin.Tools
 
 			// Saving the result later reads this DataSource and only proceeds when it is a
 			// DataTable.
-			dgvData.DataSource = await ExcelDataCollecteLogic.CollectDataAsync(option);
+			dgvData.DataSource = await ExcelDataCollectLogic.CollectDataAsync(option);
 		}
 
 		#endregion
@@ -65,15 +65,15 @@ namespace MelteLin.Tools
 
 			// Each match type wraps the typed text in wildcards; "abc" becomes "*abc*", "abc*" or
 			// "*abc". Any other selection passes the text through unchanged.
-			if ((cboFileMatchType.SelectedItem as string) == "包含指定文字")
+			if ((cboFileMatchType.SelectedItem as string) == FileMatchType.ContainString)
 			{
 				option.FileNamePattern = "*" + option.FileNamePattern + "*";
 			}
-			else if ((cboFileMatchType.SelectedItem as string) == "以指定文字开头")
+			else if ((cboFileMatchType.SelectedItem as string) == FileMatchType.StartWithString)
 			{
 				option.FileNamePattern = option.FileNamePattern + "*";
 			}
-			else if ((cboFileMatchType.SelectedItem as string) == "以指定文字结尾")
+			else if ((cboFileMatchType.SelectedItem as string) == FileMatchType.EndWithString)
 			{
 				option.FileNamePattern = "*" + option.FileNamePattern;
 			}
@@ -85,9 +85,9 @@ namespace MelteLin.Tools
 
 				option.CellDataCollectSettings.Add(new CellDataCollectSetting
 				{
-					SheetName = (string?)row.Cells[0].Value,
-					CellAddress = (string?)row.Cells[1].Value,
-					ColumnTitle = (string?)row.Cells[2].Value
+					SheetName = (string?)row.Cells[colSheetName.Index].Value,
+					CellAddress = (string?)row.Cells[colCell.Index].Value,
+					ColumnTitle = (string?)row.Cells[colColumnTitle.Index].Value
 				});
 
 			}

@@ -124,7 +124,7 @@ namespace MelteLin.Tools
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Panel panelHeader;
         private System.Windows.Forms.Panel panelBody;
-        private System.Windows.Forms.ComboBox cboHightlight;
+        private System.Windows.Forms.ComboBox cboHighlight;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelMain;
         private System.Windows.Forms.Button btnSwitchMode;
         private System.Windows.Forms.Panel panel1;

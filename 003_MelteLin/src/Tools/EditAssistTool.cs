@@ -32,113 +32,113 @@ namespace MelteLin.Tools
             lblTips.Text = "注意：由于Excel的限制，通过外部程序进行的修改无法通过Ctrl+Z进行撤销，请注意备份您的文件。";
 
             #region 数据变换工具
-            var dropdownMenu = AddDropdownMenu("数据变换工具");
-            dropdownMenu.AddDropdownMenu("变换为大写", (sender, e) =>
+            var dataConvertMenu = AddDropdownMenu("数据变换工具");
+            dataConvertMenu.AddDropdownMenu("变换为大写", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.ToUpperCase);
             });
-            dropdownMenu.AddDropdownMenu("变换为小写", (sender, e) =>
+            dataConvertMenu.AddDropdownMenu("变换为小写", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.ToLowerCase);
             });
-            dropdownMenu.AddSeparator();
-            dropdownMenu.AddDropdownMenu("删除开始空白", (sender, e) =>
+            dataConvertMenu.AddSeparator();
+            dataConvertMenu.AddDropdownMenu("删除开始空白", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.TrimStart);
             });
-            dropdownMenu.AddDropdownMenu("删除末尾空白", (sender, e) =>
+            dataConvertMenu.AddDropdownMenu("删除末尾空白", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.TrimEnd);
             });
-            dropdownMenu.AddDropdownMenu("删除开始和末尾空白", (sender, e) =>
+            dataConvertMenu.AddDropdownMenu("删除开始和末尾空白", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.Trim);
             });
-            dropdownMenu.AddDropdownMenu("删除全部空白", (sender, e) =>
+            dataConvertMenu.AddDropdownMenu("删除全部空白", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.TrimAllSpace);
             });
-            dropdownMenu.AddSeparator();
-            dropdownMenu.AddDropdownMenu("将数据变换为文本", (sender, e) =>
+            dataConvertMenu.AddSeparator();
+            dataConvertMenu.AddDropdownMenu("将数据变换为文本", (sender, e) =>
             {
                 // "@" is Excel's Text number format, so values entered later stay as typed.
                 DoStringConvert(MsExcelCellDataUtils.ChangeRangeFormat, "@");
             });
-            dropdownMenu.AddDropdownMenu("将数据变换为数值", (sender, e) =>
+            dataConvertMenu.AddDropdownMenu("将数据变换为数值", (sender, e) =>
             {
                 // "General" lets Excel parse the cell contents as numbers again.
                 DoStringConvert(MsExcelCellDataUtils.ChangeRangeFormat, "General");
             });
-            dropdownMenu.AddDropdownMenu("将精度设为所显示的精度", (sender, e) =>
+            dataConvertMenu.AddDropdownMenu("将精度设为所显示的精度", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.UpdateNumberScaleByDisplay);
             });
-            dropdownMenu.AddSeparator();
-            dropdownMenu.AddDropdownMenu("对数值进行排名", (sender, e) =>
+            dataConvertMenu.AddSeparator();
+            dataConvertMenu.AddDropdownMenu("对数值进行排名", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.DisplayTheOrderOfNumber);
             });
-            dropdownMenu.AddSeparator();
-            dropdownMenu.AddDropdownMenu("将手机号模糊化", (sender, e) =>
+            dataConvertMenu.AddSeparator();
+            dataConvertMenu.AddDropdownMenu("将手机号模糊化", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.MaskPhoneNo);
             });
-            dropdownMenu.AddDropdownMenu("将身份证号模糊化", (sender, e) =>
+            dataConvertMenu.AddDropdownMenu("将身份证号模糊化", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.MaskIdNo);
             });
             #endregion
 
             #region 身份证工具
-            var dropdownMenu2 = AddDropdownMenu("身份证工具");
-            dropdownMenu2.AddDropdownMenu("根据身份证号获取籍贯", (sender, e) =>
+            var idCardMenu = AddDropdownMenu("身份证工具");
+            idCardMenu.AddDropdownMenu("根据身份证号获取籍贯", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.GetHomeTownById);
             });
-            dropdownMenu2.AddDropdownMenu("根据身份证号获取性别", (sender, e) =>
+            idCardMenu.AddDropdownMenu("根据身份证号获取性别", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.GetSexById);
             });
-            dropdownMenu2.AddDropdownMenu("根据身份证号获取生日", (sender, e) =>
+            idCardMenu.AddDropdownMenu("根据身份证号获取生日", (sender, e) =>
             {
-                DoStringConvert(MsExcelCellDataUtils.GeBirthdayById);
+                DoStringConvert(MsExcelCellDataUtils.GetBirthdayById);
             });
-            dropdownMenu2.AddDropdownMenu("根据身份证号获取年龄", (sender, e) =>
+            idCardMenu.AddDropdownMenu("根据身份证号获取年龄", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.GetAgeById);
             });
-            dropdownMenu2.AddSeparator();
-            dropdownMenu2.AddDropdownMenu("校验正确性", (sender, e) =>
+            idCardMenu.AddSeparator();
+            idCardMenu.AddDropdownMenu("校验正确性", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.CheckId);
             });
-            dropdownMenu2.AddDropdownMenu("15位身份证号升级为18位", (sender, e) =>
+            idCardMenu.AddDropdownMenu("15位身份证号升级为18位", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.MigrationIdFrom15To18);
             });
             #endregion
 
             #region 链接工具
-            var dropdownMenu3 = AddDropdownMenu("链接工具");
-            dropdownMenu3.AddDropdownMenu("将文件路径变换为链接", (sender, e) =>
+            var linkMenu = AddDropdownMenu("链接工具");
+            linkMenu.AddDropdownMenu("将文件路径变换为链接", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.ConvertDataToLink);
             });
             #endregion
 
             #region 高亮显示工具
-            var dropdownMenu4 = AddDropdownMenu("高亮显示工具");
-            dropdownMenu4.AddDropdownMenu("阅读模式(聚光灯)", (sender, e) =>
+            var highlightMenu = AddDropdownMenu("高亮显示工具");
+            highlightMenu.AddDropdownMenu("阅读模式(聚光灯)", (sender, e) =>
             {
                 // One checkable item turns the mode on or off. The item's Checked state at click
                 // time decides whether the start or the stop call runs.
                 if (sender is ToolStripMenuItem toolStripMenuItem)
                 {
-                    if (toolStripMenuItem.Checked) MsExcelUtils.SwitchReadMode();
+                    if (toolStripMenuItem.Checked) MsExcelUtils.OpenReadMode();
                     else MsExcelUtils.CloseReadMode();
                 }
             }, true);
-            dropdownMenu4.AddDropdownMenu("标示相同值", (sender, e) =>
+            highlightMenu.AddDropdownMenu("标示相同值", (sender, e) =>
             {
                 if (sender is ToolStripMenuItem toolStripMenuItem)
                 {
@@ -147,35 +147,35 @@ namespace MelteLin.Tools
                 }
             }, true);
 
-            dropdownMenu4.AddSeparator();
+            highlightMenu.AddSeparator();
 
-            dropdownMenu4.AddDropdownMenu("标注选中两行的值相同单元格", (sender, e) =>
+            highlightMenu.AddDropdownMenu("标注选中两行的值相同单元格", (sender, e) =>
             {
                 // The mode string picks the comparison direction (ROW or COLUMN) and whether equal
                 // (SAME) or differing (DIFF) cells are marked.
                 DoStringConvert(MsExcelCellDataUtils.HighlightTwoDataDiff, "ROW.SAME");
             });
-            dropdownMenu4.AddDropdownMenu("标注选中两行的值不同单元格", (sender, e) =>
+            highlightMenu.AddDropdownMenu("标注选中两行的值不同单元格", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.HighlightTwoDataDiff, "ROW.DIFF");
             });
-            dropdownMenu4.AddDropdownMenu("标注选中两列的值相同单元格", (sender, e) =>
+            highlightMenu.AddDropdownMenu("标注选中两列的值相同单元格", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.HighlightTwoDataDiff, "COLUMN.SAME");
             });
-            dropdownMenu4.AddDropdownMenu("标注选中两列的值不同单元格", (sender, e) =>
+            highlightMenu.AddDropdownMenu("标注选中两列的值不同单元格", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.HighlightTwoDataDiff, "COLUMN.DIFF");
             });
 
-            dropdownMenu4.AddSeparator();
-            dropdownMenu4.AddDropdownMenu("标注选择区域值相同单元格", (sender, e) =>
+            highlightMenu.AddSeparator();
+            highlightMenu.AddDropdownMenu("标注选择区域值相同单元格", (sender, e) =>
             {
                 // Only SAME or DIFF is passed here, because the comparison covers the whole
                 // selected area rather than two rows or columns.
                 DoStringConvert(MsExcelCellDataUtils.HighlightSelectionAreaCell, "SAME");
             });
-            dropdownMenu4.AddDropdownMenu("标注选择区域值不同单元格", (sender, e) =>
+            highlightMenu.AddDropdownMenu("标注选择区域值不同单元格", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.HighlightSelectionAreaCell, "DIFF");
             });
@@ -184,35 +184,35 @@ namespace MelteLin.Tools
             #endregion
 
             #region 随机工具
-            var dropdownMenu5 = AddDropdownMenu("随机工具");
-            dropdownMenu5.AddDropdownMenu("填充随机姓名", (sender, e) =>
+            var randomMenu = AddDropdownMenu("随机工具");
+            randomMenu.AddDropdownMenu("填充随机姓名", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.FillRandomPeopleName);
             });
-            dropdownMenu5.AddDropdownMenu("填充随机手机号", (sender, e) =>
+            randomMenu.AddDropdownMenu("填充随机手机号", (sender, e) =>
             {
-                DoStringConvert(MsExcelCellDataUtils.FillRandomMobilNo);
+                DoStringConvert(MsExcelCellDataUtils.FillRandomMobileNo);
             });
-            dropdownMenu5.AddDropdownMenu("填充随机身份证号", (sender, e) =>
+            randomMenu.AddDropdownMenu("填充随机身份证号", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.FillRandomIdNo);
             });
-            dropdownMenu5.AddSeparator();
-            dropdownMenu5.AddDropdownMenu("随机调整选中行的数据顺序", (sender, e) =>
+            randomMenu.AddSeparator();
+            randomMenu.AddDropdownMenu("随机调整选中行的数据顺序", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.RandomChangeRowOrder);
             });
-            dropdownMenu5.AddDropdownMenu("随机调整选中列的数据顺序", (sender, e) =>
+            randomMenu.AddDropdownMenu("随机调整选中列的数据顺序", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.RandomChangeColumnOrder);
             });
-            dropdownMenu5.AddDropdownMenu("随机调整选中单元格的数据顺序", (sender, e) =>
+            randomMenu.AddDropdownMenu("随机调整选中单元格的数据顺序", (sender, e) =>
             {
                 DoStringConvert(MsExcelCellDataUtils.RandomChangeCellOrder);
             });
 
-            dropdownMenu5.AddSeparator();
-            dropdownMenu5.AddDropdownMenu("随机抽选工具", (sender, e) =>
+            randomMenu.AddSeparator();
+            randomMenu.AddDropdownMenu("随机抽选工具", (sender, e) =>
             {
                 // Each enumerated item of the selection is a single cell. Empty cells are skipped
                 // so they never appear among the picks. An empty selection still opens the form,
@@ -220,10 +220,10 @@ namespace MelteLin.Tools
                 var selectedCells = MsExcelUtils.GetUserSelectedCells();
                 if (selectedCells == null) return;
                 List<string> nameList = new List<string>();
-                foreach (Range row in selectedCells)
+                foreach (Range cell in selectedCells)
                 {
-                    if (row.Value2 != null && row.Value2.ToString() != null)
-                        nameList.Add(row.Value2.ToString());
+                    if (cell.Value2 != null && cell.Value2.ToString() != null)
+                        nameList.Add(cell.Value2.ToString());
                 }
                 RandomChooseForm randomChooseForm = new RandomChooseForm() { NameList = nameList };
                 // The form is shown modeless, so the picker stays open while the user goes on

@@ -45,7 +45,7 @@ namespace MelteLin.Tools {
             colUpdateDateTime = new DataGridViewTextBoxColumn();
             panel1 = new Panel();
             label3 = new Label();
-            rtbDataUpdateLog = new RichTextBox();
+            rtbLog = new RichTextBox();
             panel2 = new Panel();
             label4 = new Label();
             cmsForTool = new ContextMenuStrip(components);
@@ -209,7 +209,7 @@ namespace MelteLin.Tools {
             // 
             // splitContainer1.Panel2
             // 
-            splitContainer1.Panel2.Controls.Add(rtbDataUpdateLog);
+            splitContainer1.Panel2.Controls.Add(rtbLog);
             splitContainer1.Panel2.Controls.Add(panel2);
             splitContainer1.Size = new Size(1101, 466);
             splitContainer1.SplitterDistance = 623;
@@ -298,16 +298,16 @@ namespace MelteLin.Tools {
             label3.Text = "选择执行脚本";
             label3.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // rtbDataUpdateLog
+            // rtbLog
             // 
-            rtbDataUpdateLog.Dock = DockStyle.Fill;
-            rtbDataUpdateLog.Location = new Point(0, 24);
-            rtbDataUpdateLog.Margin = new Padding(2);
-            rtbDataUpdateLog.Name = "rtbDataUpdateLog";
-            rtbDataUpdateLog.ReadOnly = true;
-            rtbDataUpdateLog.Size = new Size(475, 442);
-            rtbDataUpdateLog.TabIndex = 2;
-            rtbDataUpdateLog.Text = "";
+            rtbLog.Dock = DockStyle.Fill;
+            rtbLog.Location = new Point(0, 24);
+            rtbLog.Margin = new Padding(2);
+            rtbLog.Name = "rtbLog";
+            rtbLog.ReadOnly = true;
+            rtbLog.Size = new Size(475, 442);
+            rtbLog.TabIndex = 2;
+            rtbLog.Text = "";
             // 
             // panel2
             // 
@@ -400,7 +400,7 @@ namespace MelteLin.Tools {
         private Label lblTitle;
         private SplitContainer splitContainer1;
         private Panel panel1;
-        private RichTextBox rtbDataUpdateLog;
+        private RichTextBox rtbLog;
         private Panel panel2;
         private DataGridView dgvScriptFile;
         private DataGridViewTextBoxColumn colScriptFile;

@@ -18,7 +18,7 @@ namespace MelteLin.Tools {
             lblTitle.Text = @"批量执行扩展脚本";
             cboFileMatchType.DataSource = FileMatchType.All;
             cboFileMatchType.SelectedIndex = 0;
-            LogBoxUtils.InitDefaultStyle(rtbDataUpdateLog);
+            LogBoxUtils.InitDefaultStyle(rtbLog);
 
             // This throws if the ExtensionScripts folder is missing under the startup path.
             var files = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExtensionScripts"), "*.csst", SearchOption.AllDirectories);
@@ -49,19 +49,19 @@ namespace MelteLin.Tools {
         /// </summary>
         /// <param name="option"></param>
         private void FormatFileNamePattern(CSharpScriptExecuteOption option) {
-            // These strings must equal the entries of FileMatchType.All. Any other type leaves the
-            // pattern as typed. With "abc", the three cases give "*abc*", "abc*" and "*abc".
-            if (cboFileMatchType.SelectedItem as string == "包含指定文字") {
+            // Any other type leaves the pattern as typed. With "abc", the three cases give "*abc*",
+            // "abc*" and "*abc".
+            if (cboFileMatchType.SelectedItem as string == FileMatchType.ContainString) {
                 option.FileNamePattern = "*" + option.FileNamePattern + "*";
-            } else if (cboFileMatchType.SelectedItem as string == "以指定文字开头") {
+            } else if (cboFileMatchType.SelectedItem as string == FileMatchType.StartWithString) {
                 option.FileNamePattern = option.FileNamePattern + "*";
-            } else if (cboFileMatchType.SelectedItem as string == "以指定文字结尾") {
+            } else if (cboFileMatchType.SelectedItem as string == FileMatchType.EndWithString) {
                 option.FileNamePattern = "*" + option.FileNamePattern;
             }
         }
 
         private async void btnExecute_Click(object sender, EventArgs e) {
-            LogBoxUtils.SetConsoleOutput(rtbDataUpdateLog);
+            LogBoxUtils.SetConsoleOutput(rtbLog);
             var option = GetOption();
             // The config takes the option even when validation rejects it below.
             _etkConfig.CSharpScriptExecuteOption = option;
@@ -73,7 +73,7 @@ namespace MelteLin.Tools {
                 return;
             }
 
-            await CSharpScriptExecuteLogic.ExecuteCScriptAsync(option);
+            await CSharpScriptExecuteLogic.ExecuteCSharpScriptAsync(option);
         }
 
         private CSharpScriptExecuteOption GetOption() {
@@ -93,11 +93,10 @@ namespace MelteLin.Tools {
 
         private CSharpScriptExecuteDetailOption GetDetailOption(DataGridViewRow row) {
             // The grid is read-only, so argument cells hold only values set by a loaded config.
-            var detailOption = new CSharpScriptExecuteDetailOption {
+            return new CSharpScriptExecuteDetailOption {
                 ScriptFile = (string) row.Cells[colScriptFile.Index].Value,
                 ArgumentLine = (string) row.Cells[colScriptArgs.Index].Value
             };
-            return detailOption;
         }
 
 
@@ -160,8 +159,7 @@ namespace MelteLin.Tools {
             // ShowConfigToForm writes arguments only to rows it matches, so every argument cell is
             // blanked here first.
             _etkConfig.CSharpScriptExecuteOption = new CSharpScriptExecuteOption();
-            var rows = dgvScriptFile.Rows;
-            foreach (DataGridViewRow row in rows) {
+            foreach (DataGridViewRow row in dgvScriptFile.Rows) {
                 row.Cells[colScriptArgs.Index].Value = string.Empty;
             }
 

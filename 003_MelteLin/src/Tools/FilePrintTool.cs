@@ -31,22 +31,21 @@ namespace MelteLin.Tools {
                 PrintSheetName = this.txtSheetName.Text,
                 PdfSaveToDirectory = this.txtPdfSaveTo.Text
             };
-            // These literals must equal the item text in FileMatchType.All. Any other selected
-            // item leaves the keyword unwrapped. Example: "报表" with "包含指定文字" becomes "*报表*".
-            if (this.cboFileMatchType.SelectedItem as string == "包含指定文字") {
+            // Any other selected item leaves the keyword unwrapped. Example: "报表" with "包含指定文字" becomes "*报表*".
+            if (this.cboFileMatchType.SelectedItem as string == FileMatchType.ContainString) {
                 option.FileNamePattern = $"*{option.FileNamePattern}*";
-            } else if (this.cboFileMatchType.SelectedItem as string == "以指定文字开头") {
+            } else if (this.cboFileMatchType.SelectedItem as string == FileMatchType.StartWithString) {
                 option.FileNamePattern = $"{option.FileNamePattern}*";
-            } else if (this.cboFileMatchType.SelectedItem as string == "以指定文字结尾") {
+            } else if (this.cboFileMatchType.SelectedItem as string == FileMatchType.EndWithString) {
                 option.FileNamePattern = $"*{option.FileNamePattern}";
             }
             // Sheet names use the same wildcard wrapping as file names. Example: "Sheet" with
             // "以指定文字开头" becomes "Sheet*".
-            if (this.cboSheetMatchType.SelectedItem as string == "包含指定文字") {
+            if (this.cboSheetMatchType.SelectedItem as string == FileMatchType.ContainString) {
                 option.PrintSheetName = $"*{option.PrintSheetName}*";
-            } else if (this.cboSheetMatchType.SelectedItem as string == "以指定文字开头") {
+            } else if (this.cboSheetMatchType.SelectedItem as string == FileMatchType.StartWithString) {
                 option.PrintSheetName = $"{option.PrintSheetName}*";
-            } else if (this.cboSheetMatchType.SelectedItem as string == "以指定文字结尾") {
+            } else if (this.cboSheetMatchType.SelectedItem as string == FileMatchType.EndWithString) {
                 option.PrintSheetName = $"*{option.PrintSheetName}";
             }
             return option;

@@ -33,7 +33,7 @@ namespace MelteLin.Tools
             this.panel3 = new System.Windows.Forms.Panel();
             this.cboFileMatchType = new System.Windows.Forms.ComboBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.chkHeadFooterArea = new System.Windows.Forms.CheckBox();
+            this.chkHeaderFooterArea = new System.Windows.Forms.CheckBox();
             this.chkShapeArea = new System.Windows.Forms.CheckBox();
             this.chkSheetNameArea = new System.Windows.Forms.CheckBox();
             this.chkCellArea = new System.Windows.Forms.CheckBox();
@@ -42,7 +42,7 @@ namespace MelteLin.Tools
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.chkCasesentive = new System.Windows.Forms.CheckBox();
+            this.chkCaseSensitive = new System.Windows.Forms.CheckBox();
             this.chkContainSubDir = new System.Windows.Forms.CheckBox();
             this.txtReplaceText = new System.Windows.Forms.TextBox();
             this.txtSearchText = new System.Windows.Forms.TextBox();
@@ -82,7 +82,7 @@ namespace MelteLin.Tools
             this.panel3.Controls.Add(this.label4);
             this.panel3.Controls.Add(this.label3);
             this.panel3.Controls.Add(this.label2);
-            this.panel3.Controls.Add(this.chkCasesentive);
+            this.panel3.Controls.Add(this.chkCaseSensitive);
             this.panel3.Controls.Add(this.chkContainSubDir);
             this.panel3.Controls.Add(this.txtReplaceText);
             this.panel3.Controls.Add(this.txtSearchText);
@@ -108,7 +108,7 @@ namespace MelteLin.Tools
             // groupBox1
             // 
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.chkHeadFooterArea);
+            this.groupBox1.Controls.Add(this.chkHeaderFooterArea);
             this.groupBox1.Controls.Add(this.chkShapeArea);
             this.groupBox1.Controls.Add(this.chkSheetNameArea);
             this.groupBox1.Controls.Add(this.chkCellArea);
@@ -122,18 +122,18 @@ namespace MelteLin.Tools
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "搜索区域";
             // 
-            // chkHeadFooterArea
+            // chkHeaderFooterArea
             // 
-            this.chkHeadFooterArea.AutoSize = true;
-            this.chkHeadFooterArea.Checked = true;
-            this.chkHeadFooterArea.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkHeadFooterArea.Location = new System.Drawing.Point(112, 48);
-            this.chkHeadFooterArea.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.chkHeadFooterArea.Name = "chkHeadFooterArea";
-            this.chkHeadFooterArea.Size = new System.Drawing.Size(75, 21);
-            this.chkHeadFooterArea.TabIndex = 4;
-            this.chkHeadFooterArea.Text = "页眉页脚";
-            this.chkHeadFooterArea.UseVisualStyleBackColor = true;
+            this.chkHeaderFooterArea.AutoSize = true;
+            this.chkHeaderFooterArea.Checked = true;
+            this.chkHeaderFooterArea.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkHeaderFooterArea.Location = new System.Drawing.Point(112, 48);
+            this.chkHeaderFooterArea.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.chkHeaderFooterArea.Name = "chkHeaderFooterArea";
+            this.chkHeaderFooterArea.Size = new System.Drawing.Size(75, 21);
+            this.chkHeaderFooterArea.TabIndex = 4;
+            this.chkHeaderFooterArea.Text = "页眉页脚";
+            this.chkHeaderFooterArea.UseVisualStyleBackColor = true;
             // 
             // chkShapeArea
             // 
@@ -227,17 +227,17 @@ namespace MelteLin.Tools
             this.label2.Text = "文件名格式";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // chkCasesentive
+            // chkCaseSensitive
             // 
-            this.chkCasesentive.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.chkCasesentive.AutoSize = true;
-            this.chkCasesentive.Location = new System.Drawing.Point(645, 67);
-            this.chkCasesentive.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.chkCasesentive.Name = "chkCasesentive";
-            this.chkCasesentive.Size = new System.Drawing.Size(87, 21);
-            this.chkCasesentive.TabIndex = 4;
-            this.chkCasesentive.Text = "区分大小写";
-            this.chkCasesentive.UseVisualStyleBackColor = true;
+            this.chkCaseSensitive.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.chkCaseSensitive.AutoSize = true;
+            this.chkCaseSensitive.Location = new System.Drawing.Point(645, 67);
+            this.chkCaseSensitive.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.chkCaseSensitive.Name = "chkCaseSensitive";
+            this.chkCaseSensitive.Size = new System.Drawing.Size(87, 21);
+            this.chkCaseSensitive.TabIndex = 4;
+            this.chkCaseSensitive.Text = "区分大小写";
+            this.chkCaseSensitive.UseVisualStyleBackColor = true;
             // 
             // chkContainSubDir
             // 
@@ -526,7 +526,7 @@ namespace MelteLin.Tools
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox txtSearchText;
         private System.Windows.Forms.CheckBox chkCommentArea;
-        private System.Windows.Forms.CheckBox chkHeadFooterArea;
+        private System.Windows.Forms.CheckBox chkHeaderFooterArea;
         private System.Windows.Forms.CheckBox chkSheetNameArea;
         private System.Windows.Forms.CheckBox chkCellArea;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFileName;
@@ -535,7 +535,7 @@ namespace MelteLin.Tools
         private System.Windows.Forms.DataGridViewTextBoxColumn colDetailAddr;
         private System.Windows.Forms.DataGridViewTextBoxColumn colContent;
         private System.Windows.Forms.CheckBox chkShapeArea;
-        private System.Windows.Forms.CheckBox chkCasesentive;
+        private System.Windows.Forms.CheckBox chkCaseSensitive;
         private System.Windows.Forms.FolderBrowserDialog fbdMain;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label4;

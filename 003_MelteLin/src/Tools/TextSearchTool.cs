@@ -85,21 +85,21 @@ namespace MelteLin.Tools
                 FileNamePattern = txtFileNamePattern.Text,
                 SearchText = txtSearchText.Text,
                 ReplaceText = txtReplaceText.Text,
-                IgnoreCase = !chkCasesentive.Checked
+                IgnoreCase = !chkCaseSensitive.Checked
             };
 
             // The stored pattern gets wildcards from the match type; for example "报表" becomes
             // "*报表*", "报表*" or "*报表". Any other choice keeps the text as typed.
             string? matchType = cboFileMatchType.SelectedItem as string;
-            if (matchType == "包含指定文字")
+            if (matchType == FileMatchType.ContainString)
             {
                 option.FileNamePattern = $"*{option.FileNamePattern}*";
             }
-            else if (matchType == "以指定文字开头")
+            else if (matchType == FileMatchType.StartWithString)
             {
                 option.FileNamePattern = $"{option.FileNamePattern}*";
             }
-            else if (matchType == "以指定文字结尾")
+            else if (matchType == FileMatchType.EndWithString)
             {
                 option.FileNamePattern = $"*{option.FileNamePattern}";
             }
@@ -116,7 +116,7 @@ namespace MelteLin.Tools
             {
                 option.SearchAreas.Add(ExcelArea.Comment);
             }
-            if (chkHeadFooterArea.Checked)
+            if (chkHeaderFooterArea.Checked)
             {
                 option.SearchAreas.Add(ExcelArea.HeaderAndFooter);
             }
@@ -140,12 +140,12 @@ namespace MelteLin.Tools
             chkContainSubDir.Checked = option?.ContainsSubDirectory ?? false;
             // The box means case-sensitive, the inverse of IgnoreCase; a null option compares
             // unequal to false and leaves it unchecked.
-            chkCasesentive.Checked = option?.IgnoreCase == false;
+            chkCaseSensitive.Checked = option?.IgnoreCase == false;
             // With no option loaded, every search area defaults to checked.
             chkCellArea.Checked = option?.SearchAreas.Contains(ExcelArea.Cells) ?? true;
             chkSheetNameArea.Checked = option?.SearchAreas.Contains(ExcelArea.SheetName) ?? true;
             chkCommentArea.Checked = option?.SearchAreas.Contains(ExcelArea.Comment) ?? true;
-            chkHeadFooterArea.Checked = option?.SearchAreas.Contains(ExcelArea.HeaderAndFooter) ?? true;
+            chkHeaderFooterArea.Checked = option?.SearchAreas.Contains(ExcelArea.HeaderAndFooter) ?? true;
             chkShapeArea.Checked = option?.SearchAreas.Contains(ExcelArea.Shapes) ?? true;
         }
 
@@ -196,10 +196,10 @@ namespace MelteLin.Tools
             if (!string.IsNullOrEmpty(file))
             {
                 // A load that yields null leaves the current config and form unchanged.
-                EtkConfig? tmp = EtkConfig.Load(file);
-                if (tmp != null)
+                EtkConfig? config = EtkConfig.Load(file);
+                if (config != null)
                 {
-                    _etkConfig = tmp;
+                    _etkConfig = config;
                     ShowConfigToForm();
                 }
             }

@@ -79,9 +79,9 @@ namespace MelteLin.Utils
             {
                 workbook.Properties.Manager = manager;
             }
-            if (properties.TryGetValue("Modified", out string? modified) && DateTime.TryParse(modified, out DateTime mofifiedDate))
+            if (properties.TryGetValue("Modified", out string? modified) && DateTime.TryParse(modified, out DateTime modifiedDate))
             {
-                workbook.Properties.Modified = mofifiedDate;
+                workbook.Properties.Modified = modifiedDate;
             }
             if (properties.TryGetValue("Status", out string? status))
             {

@@ -20,6 +20,6 @@ public static class LogBoxUtils
     /// </summary>
     public static void SetConsoleOutput(RichTextBox logBox)
     {
-        Console.SetOut(new RichTextBoxWiter(logBox));
+        Console.SetOut(new RichTextBoxWriter(logBox));
     }
 }

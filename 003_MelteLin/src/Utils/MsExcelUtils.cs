@@ -61,7 +61,7 @@ public static class MsExcelUtils
     }
 
     /// <summary> 阅读模式（聚光灯）：高亮选中单元格所在的行和列 </summary>
-    public static void SwitchReadMode() => SetMarkMode(ref _readMode, true);
+    public static void OpenReadMode() => SetMarkMode(ref _readMode, true);
 
     public static void CloseReadMode() => SetMarkMode(ref _readMode, false);
 

@@ -22,9 +22,7 @@ public static partial class NPoiUtils
     public static IWorkbook OpenExcelFileForRead(string excelFile)
     {
         using var      inputStream = new FileStream(excelFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-        IWorkbook workbook    = new XSSFWorkbook(inputStream);
-
-        return workbook;
+        return new XSSFWorkbook(inputStream);
     }
 
     /// <summary>
@@ -41,8 +39,7 @@ public static partial class NPoiUtils
     public static IWorkbook OpenExcelFileForWrite(string excelFile)
     {
         using var inputStream = new FileStream(excelFile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
-        IWorkbook workbook = new XSSFWorkbook(inputStream);
-        return workbook;
+        return new XSSFWorkbook(inputStream);
     }
 
     /// <summary>
@@ -375,9 +372,9 @@ public static partial class NPoiUtils
         // Both bounds are one past the highest zero-based index that holds a cell, so a sheet
         // whose last cell is at row 4, column 2 gives 5 rows and 3 columns; rows above the first
         // used row are still filled, with nulls.
-        var providerLastRow   = cellList.Max(x => x.RowIndex) + 1;
-        var providerLastColumn = cellList.Max(x => x.ColumnIndex) + 1;
-        for (var i = 1; i <= providerLastColumn; i++)
+        var rowCount   = cellList.Max(x => x.RowIndex) + 1;
+        var columnCount = cellList.Max(x => x.ColumnIndex) + 1;
+        for (var i = 1; i <= columnCount; i++)
         {
             // Column names come from one-based indexes, so the table column at position j stands
             // for sheet column j + 1; every column is typed string while GetValue can return bool
@@ -385,11 +382,11 @@ public static partial class NPoiUtils
             dt.Columns.Add(ExcelUtils.IndexToColumn(i), typeof(string));
         }
 
-        for (var i = 0; i < providerLastRow; i++)
+        for (var i = 0; i < rowCount; i++)
         {
             var row     = sheet.GetRow(i);
             var dataRow = dt.NewRow();
-            for (var j = 0; j < providerLastColumn; j++)
+            for (var j = 0; j < columnCount; j++)
             {
                 // A missing row or missing cell leaves the field null rather than the empty string
                 // GetValue returns for a null cell.

@@ -45,7 +45,7 @@ namespace MelteLin.Tools.Dialogs
             nudPickNumber = new NumericUpDown();
             label3 = new Label();
             txtMainTitle = new TextBox();
-            splitter1 = new Splitter();
+            splitterLeft = new Splitter();
             panelRight = new Panel();
             lblPickResult = new Label();
             panel4 = new Panel();
@@ -182,13 +182,13 @@ namespace MelteLin.Tools.Dialogs
             txtMainTitle.Size = new Size(392, 27);
             txtMainTitle.TabIndex = 0;
             // 
-            // splitter1
+            // splitterLeft
             // 
-            splitter1.Location = new Point(408, 0);
-            splitter1.Name = "splitter1";
-            splitter1.Size = new Size(5, 670);
-            splitter1.TabIndex = 1;
-            splitter1.TabStop = false;
+            splitterLeft.Location = new Point(408, 0);
+            splitterLeft.Name = "splitterLeft";
+            splitterLeft.Size = new Size(5, 670);
+            splitterLeft.TabIndex = 1;
+            splitterLeft.TabStop = false;
             // 
             // panelRight
             // 
@@ -310,7 +310,7 @@ namespace MelteLin.Tools.Dialogs
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(1077, 670);
             Controls.Add(panelRight);
-            Controls.Add(splitter1);
+            Controls.Add(splitterLeft);
             Controls.Add(panelLeft);
             DoubleBuffered = true;
             Name = "RandomChooseForm";
@@ -332,7 +332,7 @@ namespace MelteLin.Tools.Dialogs
         #endregion
 
         private Panel panelLeft;
-        private Splitter splitter1;
+        private Splitter splitterLeft;
         private Panel panelRight;
         private GroupBox groupBox2;
         private GroupBox groupBox1;

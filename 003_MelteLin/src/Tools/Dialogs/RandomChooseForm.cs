@@ -87,9 +87,9 @@ namespace MelteLin.Tools.Dialogs
             {
                 _pickCount = 0; // 重置抽取轮次
 
-                foreach (object selRow in dgvPickSource.Rows)
+                foreach (DataGridViewRow row in dgvPickSource.Rows)
                 {
-                    ((DataGridViewRow)selRow).Cells[colPickStatus.Index].Value = string.Empty;
+                    row.Cells[colPickStatus.Index].Value = string.Empty;
                 }
 
                 lblPickTitle.Text = "未开始";
@@ -101,7 +101,7 @@ namespace MelteLin.Tools.Dialogs
         private void btnShowOriginalList_Click(object sender, EventArgs e)
         {
             panelLeft.Visible = !panelLeft.Visible;
-            splitter1.Visible = panelLeft.Visible;
+            splitterLeft.Visible = panelLeft.Visible;
             btnShowOriginalList.Text = panelLeft.Visible ? "←" : "→";
         }
     }

@@ -9,11 +9,11 @@ namespace MelteLin.Utils;
 /// Forwards text written from any thread to the given text box, scrolling to the end after each
 /// append.
 /// </summary>
-public class RichTextBoxWiter : TextWriter
+public class RichTextBoxWriter : TextWriter
 {
     private readonly TextBoxBase _textBox;
 
-    public RichTextBoxWiter(TextBoxBase richTextBox)
+    public RichTextBoxWriter(TextBoxBase richTextBox)
     {
         _textBox = richTextBox;
     }

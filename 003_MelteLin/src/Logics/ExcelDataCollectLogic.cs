@@ -8,7 +8,7 @@ using MelteLin.Utils;
 /// Builds one row per matched file, with the file name first and then one column per distinct
 /// column title.
 /// </summary>
-public class ExcelDataCollecteLogic
+public class ExcelDataCollectLogic
 {
 
     private static readonly NLog.ILogger logger = NLog.LogManager.GetCurrentClassLogger();
