@@ -373,7 +373,7 @@ public sealed class BravaTorTests : IDisposable
         // 从剪贴板导入文件清单（导出的格式：每行一个路径）
         Get<ToolStripMenuItem>(page, "tsmiClearFiles").PerformClick();
         Clipboard.SetText($"{big}\r\n {Path.Combine(_dir, "empty")} ,备注\r\n");
-        Get<ToolStripMenuItem>(page, "tsmiImportFileListFromChipt").PerformClick();
+        Get<ToolStripMenuItem>(page, "tsmiImportFileListFromClipboard").PerformClick();
         Assert.Equal(["big.bin", "empty"], lv.Items.Cast<ListViewItem>().Select(x => x.Text));
         Assert.Equal("2.9 KB", lv.Items[0].SubItems[2].Text);
     }
@@ -390,12 +390,12 @@ public sealed class BravaTorTests : IDisposable
         Assert.NotEqual(md5[a], md5[c]);
 
         CommonUtils.Register("*", "BravaTorTest", "用万能工具箱打开", "FileAssistant.exe \"%1\"");
-        Assert.True(CommonUtils.IsRegisted("*", "BravaTorTest"));
+        Assert.True(CommonUtils.IsRegistered("*", "BravaTorTest"));
         using (var key = Registry.ClassesRoot.OpenSubKey(@"*\shell\BravaTorTest\command"))
         {
             Assert.Equal("FileAssistant.exe \"%1\"", key.GetValue(""));
         }
         CommonUtils.Unregister("*", "BravaTorTest");
-        Assert.False(CommonUtils.IsRegisted("*", "BravaTorTest"));
+        Assert.False(CommonUtils.IsRegistered("*", "BravaTorTest"));
     }
 }

@@ -296,7 +296,7 @@ namespace BravaTor
             tsmiSelectFiles.Name = "tsmiSelectFiles";
             tsmiSelectFiles.Size = new Size(238, 24);
             tsmiSelectFiles.Text = "选择文件";
-            tsmiSelectFiles.Click += tsmiAddFile_Click;
+            tsmiSelectFiles.Click += tsmiSelectFiles_Click;
             // 
             // tsmiSelectFolder
             // 

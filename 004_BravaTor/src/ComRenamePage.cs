@@ -69,10 +69,10 @@ namespace BravaTor
                 // and stays put.
                 ruleCtl.MoveUp = () =>
                 {
-                    int indxe = panelRules.Controls.IndexOf(ruleCtl);
-                    if (indxe < panelRules.Controls.Count - 1)
+                    int index = panelRules.Controls.IndexOf(ruleCtl);
+                    if (index < panelRules.Controls.Count - 1)
                     {
-                        panelRules.Controls.SetChildIndex(ruleCtl, indxe + 1);
+                        panelRules.Controls.SetChildIndex(ruleCtl, index + 1);
                         resetRuleNo();
                         RenameFilesForDisplay();
                     }
@@ -103,11 +103,11 @@ namespace BravaTor
         /// <summary>
         /// 添加文件-手动选择
         /// </summary>
-        private void tsmiAddFile_Click(object sender, EventArgs e)
+        private void tsmiSelectFiles_Click(object sender, EventArgs e)
         {
             if (dlgSelectFiles.ShowDialog() == DialogResult.OK)
             {
-                AddFileToListView(dlgSelectFiles.FileNames);
+                AddFileToGrid(dlgSelectFiles.FileNames);
                 RenameFilesForDisplay();
                 btnRename.Enabled = true;
             }
@@ -122,7 +122,7 @@ namespace BravaTor
             {
                 // Only the top level of the folder; subfolders are left out.
                 var files = Directory.GetFiles(fbdSelectFolder.SelectedPath, "*");
-                AddFileToListView(files);
+                AddFileToGrid(files);
                 RenameFilesForDisplay();
                 btnRename.Enabled = true;
             }
@@ -136,7 +136,7 @@ namespace BravaTor
             if (fbdSelectFolder.ShowDialog() == DialogResult.OK)
             {
                 var files = Directory.GetFiles(fbdSelectFolder.SelectedPath, "*", SearchOption.AllDirectories);
-                AddFileToListView(files);
+                AddFileToGrid(files);
                 RenameFilesForDisplay();
                 btnRename.Enabled = true;
             }
@@ -146,7 +146,7 @@ namespace BravaTor
         /// 添加文件到列表
         /// </summary>
         /// <param name="files">文件路径列表</param>
-        private void AddFileToListView(IEnumerable<string> files)
+        private void AddFileToGrid(IEnumerable<string> files)
         {
             foreach (var filePath in files)
             {
@@ -245,7 +245,7 @@ namespace BravaTor
             string[] droppedFiles = e.Data.GetData(DataFormats.FileDrop) as string[];
             if (droppedFiles != null)
             {
-                AddFileToListView(droppedFiles);
+                AddFileToGrid(droppedFiles);
                 RenameFilesForDisplay();
                 btnRename.Enabled = true;
             }

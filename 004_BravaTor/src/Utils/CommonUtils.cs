@@ -34,16 +34,16 @@ namespace BravaTor.Utils
         /// </summary>
         public static void Unregister(string fileType, string shellKeyName)
         {
-            string MyReg = string.Format(@"{0}\shell\{1}", fileType, shellKeyName);
+            string shellKeyPath = string.Format(@"{0}\shell\{1}", fileType, shellKeyName);
             // Removes the entry and its command subkey together; throws if the entry does not
             // exist.
-            Registry.ClassesRoot.DeleteSubKeyTree(MyReg);
+            Registry.ClassesRoot.DeleteSubKeyTree(shellKeyPath);
         }
 
         /// <summary>
         /// 判断文件右键菜单是否已注册
         /// </summary>
-        public static bool IsRegisted(string fileType, string shellKeyName)
+        public static bool IsRegistered(string fileType, string shellKeyName)
         {
             string shellKeyPath = string.Format(@"{0}\shell\{1}", fileType, shellKeyName);
             using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(shellKeyPath))

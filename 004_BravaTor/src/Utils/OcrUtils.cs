@@ -23,10 +23,8 @@ namespace BravaTor.Utils
             {
                 if (_engine == null)
                 {
-                    OCRParameter oCRParameter = new OCRParameter();
-
                     //初始化Ocr引擎
-                    _engine = new PaddleOCREngine(null, oCRParameter);
+                    _engine = new PaddleOCREngine(null, new OCRParameter());
                 }
             }
             return _engine;

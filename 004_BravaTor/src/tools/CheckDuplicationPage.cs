@@ -45,7 +45,7 @@ namespace BravaTor.tools
             // Only files whose byte length matches at least one other file are hashed, because
             // files of different sizes cannot be duplicates. With sizes 10, 10 and 20, just the
             // two 10-byte files reach the checksum step.
-            var md5Results = await Md5Utils.GetMD5ChecksumAsync(FileUtils.GetFiles(checkDir, filePattern, chkIncludeSubDir.Checked).Select(x => (x, size: new FileInfo(x).Length)).GroupBy(x => x.size).Where(x => x.Count() > 1).SelectMany(x => x).Select(x => x.x));
+            var md5Results = await Md5Utils.GetMD5ChecksumAsync(FileUtils.GetFiles(checkDir, filePattern, chkIncludeSubDir.Checked).Select(x => (path: x, size: new FileInfo(x).Length)).GroupBy(x => x.size).Where(x => x.Count() > 1).SelectMany(x => x).Select(x => x.path));
             lvFiles.BeginUpdate();
             lvFiles.Items.Clear();
             lvFiles.Groups.Clear();

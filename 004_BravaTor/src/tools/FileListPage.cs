@@ -37,8 +37,8 @@ public partial class FileListPage : BaseToolPage {
     }
 
     private void btnBrowser_Click(object sender, EventArgs e) {
-        if (dbdSelectDirectory.ShowDialog() == DialogResult.OK)
-            this.txtPath.Text = dbdSelectDirectory.SelectedPath;
+        if (fbdSelectDirectory.ShowDialog() == DialogResult.OK)
+            this.txtPath.Text = fbdSelectDirectory.SelectedPath;
     }
 
     private void btnOK_Click(object sender, EventArgs e) {
@@ -80,7 +80,7 @@ public partial class FileListPage : BaseToolPage {
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("文件名\t文件大小\t修改日期");
                 result.ForEach(x => {
-                    sb.AppendLine($"{x.FileName}\t{x.FileSize}\t{x.ModfiyTime}");
+                    sb.AppendLine($"{x.FileName}\t{x.FileSize}\t{x.ModifyTime}");
                 });
                 this.txtFileList.Text = sb.ToString();
                 this.tabControl1.SelectedTab = this.tabPageText;
@@ -89,7 +89,7 @@ public partial class FileListPage : BaseToolPage {
                     var item = this.lvFiles.Items.Add(new ListViewItem(new[] {
                     x.FileName,
                     x.FileSize,
-                    x.ModfiyTime?.ToString("yyyy-MM-dd HH:mm:ss")??string.Empty
+                    x.ModifyTime?.ToString("yyyy-MM-dd HH:mm:ss")??string.Empty
                 }));
                     item.Tag = x.FullPath;
                     item.ImageKey = FileSystemUtils.GetFileIconKey(x.FullPath, lvFiles.SmallImageList, Resources.Folder);
@@ -154,14 +154,14 @@ public partial class FileListPage : BaseToolPage {
 
             foreach (var fileName in showFileName ? Directory.GetFiles(pDirectory) : []) {
                 var fileInfo = new FileInfo(fileName);
-                var item2 = this.lvFiles.Items.Add(new ListViewItem(new[] {
+                var fileItem = this.lvFiles.Items.Add(new ListViewItem(new[] {
                     fileInfo.Name,
                     FileUtils.ConvertToFileDisplaySize(fileInfo.Length),
                     fileInfo.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss")
                 }));
-                item2.IndentCount = depth * 2;
-                item2.Tag = fileName;
-                item2.ImageKey = FileSystemUtils.GetFileIconKey(fileName, this.lvFiles.SmallImageList, Resources.Folder);
+                fileItem.IndentCount = depth * 2;
+                fileItem.Tag = fileName;
+                fileItem.ImageKey = FileSystemUtils.GetFileIconKey(fileName, this.lvFiles.SmallImageList, Resources.Folder);
             }
         } catch (Exception ex) {
             Console.WriteLine(ex.Message);
@@ -175,18 +175,18 @@ public partial class FileListPage : BaseToolPage {
     /// and a null time. Otherwise returns files only; showDirPath picks full path or bare name for
     /// display, while FullPath is always the full path.
     /// </summary>
-    private List<(string FileName, string FileSize, DateTime? ModfiyTime, string FullPath)> getFileList(string pDirectory, bool shouFileName, bool showDirPath, bool containSubDir) {
-        var searOption = containSubDir ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
-        if (!shouFileName) {
-            return Directory.GetDirectories(pDirectory, "*", searOption).Select(x => (x, string.Empty, (DateTime?)null, x)).ToList();
+    private List<(string FileName, string FileSize, DateTime? ModifyTime, string FullPath)> getFileList(string pDirectory, bool showFileName, bool showDirPath, bool containSubDir) {
+        var searchOption = containSubDir ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
+        if (!showFileName) {
+            return Directory.GetDirectories(pDirectory, "*", searchOption).Select(x => (x, string.Empty, (DateTime?)null, x)).ToList();
         }
 
-        var allFiles = Directory.GetFiles(pDirectory, "*", searOption);
-        var result = new List<(string FileName, string FileSize, DateTime? ModfiyTime, string FullPath)>();
+        var allFiles = Directory.GetFiles(pDirectory, "*", searchOption);
+        var result = new List<(string FileName, string FileSize, DateTime? ModifyTime, string FullPath)>();
         foreach (var fileName in allFiles) {
             var fileInfo = new FileInfo(fileName);
-            var item1 = showDirPath ? fileName : fileInfo.Name;
-            result.Add((item1, FileUtils.ConvertToFileDisplaySize(fileInfo.Length), File.GetLastWriteTime(fileName), fileInfo.FullName));
+            var displayName = showDirPath ? fileName : fileInfo.Name;
+            result.Add((displayName, FileUtils.ConvertToFileDisplaySize(fileInfo.Length), File.GetLastWriteTime(fileName), fileInfo.FullName));
         }
 
         return result;
@@ -350,11 +350,11 @@ public partial class FileListPage : BaseToolPage {
     /// DirectorySeparatorChar splits segments.
     /// </summary>
     private string GetNewNameWithPath(string baseDir, string fileFullPath) {
-        string x = Path.Combine(baseDir);
-        string y = Path.Combine(fileFullPath).Substring(x.Length);
+        string basePath = Path.Combine(baseDir);
+        string relativePath = Path.Combine(fileFullPath).Substring(basePath.Length);
 
-        var north = y.Split(Path.DirectorySeparatorChar, StringSplitOptions.RemoveEmptyEntries);
-        return string.Join("_", north);
+        var segments = relativePath.Split(Path.DirectorySeparatorChar, StringSplitOptions.RemoveEmptyEntries);
+        return string.Join("_", segments);
     }
 
     private void tsmiSelectAll_Click(object sender, EventArgs e) {
@@ -394,5 +394,5 @@ public partial class FileListPage : BaseToolPage {
         this.lvFiles.Items.Clear();
     }
 
-    private void tsmiHightlight_Click(object sender, EventArgs e) { }
+    private void tsmiHighlight_Click(object sender, EventArgs e) { }
 }

@@ -168,8 +168,7 @@ namespace BravaTor.tools
         /// <param name="e"></param>
         private void OnCreated(object sender, FileSystemEventArgs e)
         {
-            var message = $"创建文件：{e.FullPath}";
-            fenratraLogBox.Invoke(new Action<string>(fenratraLogBox.LogInformation), message);
+            fenratraLogBox.Invoke(new Action<string>(fenratraLogBox.LogInformation), $"创建文件：{e.FullPath}");
         }
 
         /// <summary>
@@ -258,7 +257,7 @@ namespace BravaTor.tools
         private CheckBox chkWatchCreated;
         private Panel panelHeader;
         private Label lblTitle;
-        private GroupBox panel1;
+        private GroupBox grpChangeLog;
 
         /// <summary>
         /// Required method for Designer support - do not modify
@@ -283,11 +282,11 @@ namespace BravaTor.tools
             fbdCheckDir = new FolderBrowserDialog();
             panelHeader = new Panel();
             lblTitle = new Label();
-            panel1 = new GroupBox();
+            grpChangeLog = new GroupBox();
             panelTop.SuspendLayout();
             panel4.SuspendLayout();
             panelHeader.SuspendLayout();
-            panel1.SuspendLayout();
+            grpChangeLog.SuspendLayout();
             SuspendLayout();
             // 
             // panelTop
@@ -483,24 +482,24 @@ namespace BravaTor.tools
             lblTitle.Text = "监控文件夹内文件变化";
             lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // panel1
+            // grpChangeLog
             // 
-            panel1.Controls.Add(fenratraLogBox);
-            panel1.Dock = DockStyle.Fill;
-            panel1.Location = new System.Drawing.Point(0, 188);
-            panel1.Margin = new Padding(3, 4, 3, 4);
-            panel1.Name = "panel1";
-            panel1.Padding = new Padding(3, 4, 3, 4);
-            panel1.Size = new System.Drawing.Size(1109, 692);
-            panel1.TabIndex = 25;
-            panel1.TabStop = false;
-            panel1.Text = "监控到的变化日志";
+            grpChangeLog.Controls.Add(fenratraLogBox);
+            grpChangeLog.Dock = DockStyle.Fill;
+            grpChangeLog.Location = new System.Drawing.Point(0, 188);
+            grpChangeLog.Margin = new Padding(3, 4, 3, 4);
+            grpChangeLog.Name = "grpChangeLog";
+            grpChangeLog.Padding = new Padding(3, 4, 3, 4);
+            grpChangeLog.Size = new System.Drawing.Size(1109, 692);
+            grpChangeLog.TabIndex = 25;
+            grpChangeLog.TabStop = false;
+            grpChangeLog.Text = "监控到的变化日志";
             // 
             // FileSystemWatcherPage
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
             AutoScaleMode = AutoScaleMode.Dpi;
-            Controls.Add(panel1);
+            Controls.Add(grpChangeLog);
             Controls.Add(panelTop);
             Controls.Add(panelHeader);
             Name = "FileSystemWatcherPage";
@@ -509,7 +508,7 @@ namespace BravaTor.tools
             panel4.ResumeLayout(false);
             panel4.PerformLayout();
             panelHeader.ResumeLayout(false);
-            panel1.ResumeLayout(false);
+            grpChangeLog.ResumeLayout(false);
             ResumeLayout(false);
 
 

@@ -73,7 +73,7 @@ partial class SearchFilePage
         this.tsmiSelectAll = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
         this.tsmiImportFiles = new System.Windows.Forms.ToolStripMenuItem();
-        this.tsmiImportFileListFromChipt = new System.Windows.Forms.ToolStripMenuItem();
+        this.tsmiImportFileListFromClipboard = new System.Windows.Forms.ToolStripMenuItem();
         this.tsmiExportFiles = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
         this.tsmiClearFiles = new System.Windows.Forms.ToolStripMenuItem();
@@ -514,7 +514,7 @@ partial class SearchFilePage
             this.tsmiCopyFileName, this.tsmiCopyFileFullPath, this.tsmiCopyFileWithTree,
             this.tsmiCopyFileRenameWithPath, this.tsmiCopyToMultiFolder, this.toolStripSeparator1,
             this.tsmiCutFile, this.tsmiDeleteFile, this.toolStripSeparator3, this.tsmiSelectAll,
-            this.toolStripSeparator4, this.tsmiImportFiles, this.tsmiImportFileListFromChipt,
+            this.toolStripSeparator4, this.tsmiImportFiles, this.tsmiImportFileListFromClipboard,
             this.tsmiExportFiles, this.toolStripSeparator5, this.tsmiClearFiles
         });
         this.cmsForFileListView.Name = "cmsForFileListView";
@@ -637,13 +637,13 @@ partial class SearchFilePage
         this.tsmiImportFiles.Text = "导入(从清单文件)";
         this.tsmiImportFiles.Click += new System.EventHandler(this.tsmiImportFiles_Click);
         // 
-        // tsmiImportFileListFromChipt
+        // tsmiImportFileListFromClipboard
         // 
-        this.tsmiImportFileListFromChipt.Name = "tsmiImportFileListFromChipt";
-        this.tsmiImportFileListFromChipt.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V;
-        this.tsmiImportFileListFromChipt.Size = new System.Drawing.Size(352, 24);
-        this.tsmiImportFileListFromChipt.Text = "导入(从剪切板)";
-        this.tsmiImportFileListFromChipt.Click += new System.EventHandler(this.tsmiImportFileListFromChipt_Click);
+        this.tsmiImportFileListFromClipboard.Name = "tsmiImportFileListFromClipboard";
+        this.tsmiImportFileListFromClipboard.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V;
+        this.tsmiImportFileListFromClipboard.Size = new System.Drawing.Size(352, 24);
+        this.tsmiImportFileListFromClipboard.Text = "导入(从剪切板)";
+        this.tsmiImportFileListFromClipboard.Click += new System.EventHandler(this.tsmiImportFileListFromClipboard_Click);
         // 
         // tsmiExportFiles
         // 
@@ -784,5 +784,5 @@ partial class SearchFilePage
     private System.Windows.Forms.ToolStripMenuItem tsmiCopyToMultiFolder;
     private System.Windows.Forms.Panel panelHeader;
     private System.Windows.Forms.Label lblTitle;
-    private System.Windows.Forms.ToolStripMenuItem tsmiImportFileListFromChipt;
+    private System.Windows.Forms.ToolStripMenuItem tsmiImportFileListFromClipboard;
 }

@@ -89,9 +89,9 @@ public partial class SearchFilePage : BaseToolPage
         _option.FileSizeTo = null;
         // Text that is not a whole number, such as blank or "1.5", leaves the bound null, meaning
         // no limit. Valid input is converted to bytes.
-        if (long.TryParse(this.txtFileSizeFrom.Text, out var mix))
+        if (long.TryParse(this.txtFileSizeFrom.Text, out var min))
         {
-            _option.FileSizeFrom = FileSize.ConvertUnit(mix,
+            _option.FileSizeFrom = FileSize.ConvertUnit(min,
                 FileSizeUnit.GetByName(this.cboFileSizeFromUnit.Text),
                 FileSizeUnit.B);
         }
@@ -431,8 +431,8 @@ public partial class SearchFilePage : BaseToolPage
 
         // Files and folders are deleted directly, not moved to the recycle bin. Folders are
         // removed with all their contents.
-        var r = MessageBox.Show("删除后将不可恢复。\r\n确定删除选中内容吗？", Constant.SoftwareName, MessageBoxButtons.OKCancel);
-        if (r != DialogResult.OK)
+        var answer = MessageBox.Show("删除后将不可恢复。\r\n确定删除选中内容吗？", Constant.SoftwareName, MessageBoxButtons.OKCancel);
+        if (answer != DialogResult.OK)
         {
             return;
         }
@@ -486,14 +486,14 @@ public partial class SearchFilePage : BaseToolPage
 
         //去重
         pathList = pathList.Distinct().ToList();
-        var newFilePath = DialogUtils.ShowFolderBrowserDialog();
-        if (string.IsNullOrEmpty(newFilePath))
+        var folder = DialogUtils.ShowFolderBrowserDialog();
+        if (string.IsNullOrEmpty(folder))
         {
             return;
         }
 
         //copy
-        FileUtils.Copy(_oldOption.SearchObjDirectory, newFilePath, pathList);
+        FileUtils.Copy(_oldOption.SearchObjDirectory, folder, pathList);
     }
 
     private void tsmiCopyFileRenameWithPath_Click(object sender, EventArgs e)
@@ -503,8 +503,8 @@ public partial class SearchFilePage : BaseToolPage
             return;
         }
 
-        var newFilePath = DialogUtils.ShowFolderBrowserDialog();
-        if (string.IsNullOrEmpty(newFilePath))
+        var folder = DialogUtils.ShowFolderBrowserDialog();
+        if (string.IsNullOrEmpty(folder))
         {
             return;
         }
@@ -516,7 +516,7 @@ public partial class SearchFilePage : BaseToolPage
             var newFileName = GetNewNameWithPath(_oldOption.SearchObjDirectory, filePath);
             if (File.Exists(filePath))
             {
-                var newFile = Path.Combine(newFilePath, newFileName);
+                var newFile = Path.Combine(folder, newFileName);
                 // An existing target is overwritten.
                 File.Copy(filePath, newFile, true);
                 continue;
@@ -524,24 +524,24 @@ public partial class SearchFilePage : BaseToolPage
 
             if (Directory.Exists(filePath))
             {
-                var newFilePath2 = Path.Combine(newFilePath, newFileName);
-                if (!Directory.Exists(newFilePath2))
+                var newFolder = Path.Combine(folder, newFileName);
+                if (!Directory.Exists(newFolder))
                 {
-                    Directory.CreateDirectory(newFilePath2);
+                    Directory.CreateDirectory(newFolder);
                 }
 
-                var fList = Directory.GetFiles(filePath, "*.*", new EnumerationOptions
+                var files = Directory.GetFiles(filePath, "*.*", new EnumerationOptions
                 {
                     IgnoreInaccessible = true,
                     RecurseSubdirectories = true
                 });
-                foreach (var f1 in fList)
+                foreach (var file in files)
                 {
                     // Strips the selected folder and its separator. For example,
                     // "D:\data\a\x\y.txt" under "D:\data\a" becomes "x\y.txt" inside the renamed
                     // folder.
-                    var nf = Path.Combine(newFilePath2, f1.Substring(filePath.Length + 1));
-                    FileUtils.Copy(f1, nf);
+                    var newFile = Path.Combine(newFolder, file.Substring(filePath.Length + 1));
+                    FileUtils.Copy(file, newFile);
                 }
             }
         }
@@ -550,10 +550,10 @@ public partial class SearchFilePage : BaseToolPage
     private string GetNewNameWithPath(string baseDir, string fileFullPath)
     {
         string baseDirPath = Path.Combine(baseDir);
-        var newFilePath = Path.Combine(fileFullPath);
-        var newFileName = newFilePath.Substring(baseDirPath.Length).Split(Path.DirectorySeparatorChar,
+        var fullPath = Path.Combine(fileFullPath);
+        var segments = fullPath.Substring(baseDirPath.Length).Split(Path.DirectorySeparatorChar,
             StringSplitOptions.RemoveEmptyEntries);
-        return string.Join("_", newFileName);
+        return string.Join("_", segments);
     }
 
     private void tsmiSelectAll_Click(object sender, EventArgs e)
@@ -577,7 +577,7 @@ public partial class SearchFilePage : BaseToolPage
         this.tsmiSelectAll.Enabled = this.lvFiles.Items.Count > 0;
         this.tsmiClearFiles.Enabled = this.lvFiles.Items.Count > 0;
         this.tsmiImportFiles.Enabled = true;
-        tsmiImportFileListFromChipt.Enabled = true;
+        tsmiImportFileListFromClipboard.Enabled = true;
     }
 
     private void cmsForFileListView_Closed(object sender, ToolStripDropDownClosedEventArgs e)
@@ -627,7 +627,7 @@ public partial class SearchFilePage : BaseToolPage
         ProgressTips.Text = "文件清单导入成功。";
     }
 
-    private void tsmiImportFileListFromChipt_Click(object sender, EventArgs e)
+    private void tsmiImportFileListFromClipboard_Click(object sender, EventArgs e)
     {
         //导入(从剪切板)
         var txt = Clipboard.GetText();

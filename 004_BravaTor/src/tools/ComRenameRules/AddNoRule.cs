@@ -17,7 +17,7 @@ namespace BravaTor.tools.ComRenameRules
 
             cbInsertPosition.DataSource = new[] { FileNamePosition.开头, FileNamePosition.末尾 };
             this.RuleHeadBar = ruleHeadBar1;
-            cbInsertPosition.SelectedItem = "末尾";
+            cbInsertPosition.SelectedItem = FileNamePosition.末尾;
         }
 
         public override string RenameFile(int fileIdx, string fileName)

@@ -21,8 +21,7 @@ namespace BravaTor.tools.ComRenameRules
 
             dtpInsertDate.Value = DateTime.Now;
             cbDateFormat.SelectedIndex = 0;            
-            // Must match an entry in FileNamePosition.All.
-            cbInsertPosition.SelectedItem = "末尾";
+            cbInsertPosition.SelectedItem = FileNamePosition.末尾;
         }
 
         public override string RenameFile(int fileIdx, string fileName)
@@ -34,8 +33,8 @@ namespace BravaTor.tools.ComRenameRules
 
             // The list shows lowercase "mm" for month, but in .NET formats "mm" means minutes and
             // "MM" means month, so "yyyy-mm-dd" becomes "yyyy-MM-dd" before formatting.
-            string strInsertDate = (cbDateFormat.SelectedItem as string).Replace("mm", "MM");
-            string strInsert = dtpInsertDate.Value.ToString(strInsertDate);
+            string dateFormat = (cbDateFormat.SelectedItem as string).Replace("mm", "MM");
+            string strInsert = dtpInsertDate.Value.ToString(dateFormat);
             
             fn = StringUtils.InsertString(new InsertStringOption
             {
@@ -44,7 +43,7 @@ namespace BravaTor.tools.ComRenameRules
                 InsertPositionCtgr = cbInsertPosition.SelectedItem as string,
                 InsertByIndex = rdoPositionByIndex.Checked,
                 InsertIndex = (int)nudIndex.Value,
-                RightToLeft = chkFormRightToLeft.Checked,
+                RightToLeft = chkFromRightToLeft.Checked,
                 InsertByAfterString = rdoAfterString.Checked,
                 AfterString = txtAfterString.Text,
                 InsertByBeforeString = rdoBeforeString.Checked,
@@ -58,10 +57,9 @@ namespace BravaTor.tools.ComRenameRules
 
         private void cbInsertPosition_SelectedValueChanged(object sender, EventArgs e)
         {
-            // "自定义" must match the entry in FileNamePosition.All exactly. It grows the panel to
-            // reveal the custom options, ending 5 px below rdoBeforeString. Any other choice
+            // "自定义" grows the panel to reveal the custom options, ending 5 px below rdoBeforeString. Any other choice
             // collapses the panel below the combo box.
-            if (cbInsertPosition.SelectedItem as string == "自定义")
+            if (cbInsertPosition.SelectedItem as string == FileNamePosition.自定义)
             {
                 this.Height = rdoBeforeString.Location.Y + rdoBeforeString.Height + 5;
             }
@@ -94,7 +92,7 @@ namespace BravaTor.tools.ComRenameRules
         private RadioButton rdoPositionByIndex;
         private NumericUpDown nudIndex;
         private Label label4;
-        private CheckBox chkFormRightToLeft;
+        private CheckBox chkFromRightToLeft;
         private RadioButton rdoAfterString;
         private RadioButton rdoBeforeString;
         private TextBox txtAfterString;
@@ -125,7 +123,7 @@ namespace BravaTor.tools.ComRenameRules
             rdoPositionByIndex = new RadioButton();
             nudIndex = new NumericUpDown();
             label4 = new Label();
-            chkFormRightToLeft = new CheckBox();
+            chkFromRightToLeft = new CheckBox();
             rdoAfterString = new RadioButton();
             rdoBeforeString = new RadioButton();
             txtAfterString = new TextBox();
@@ -239,16 +237,16 @@ namespace BravaTor.tools.ComRenameRules
             label4.TabIndex = 2;
             label4.Text = "个字符后";
             // 
-            // chkFormRightToLeft
+            // chkFromRightToLeft
             // 
-            chkFormRightToLeft.AutoSize = true;
-            chkFormRightToLeft.Location = new Point(345, 137);
-            chkFormRightToLeft.Name = "chkFormRightToLeft";
-            chkFormRightToLeft.Size = new Size(89, 19);
-            chkFormRightToLeft.TabIndex = 7;
-            chkFormRightToLeft.Text = "从右往左";
-            chkFormRightToLeft.UseVisualStyleBackColor = true;
-            chkFormRightToLeft.CheckedChanged += DoRenameAllFiles;
+            chkFromRightToLeft.AutoSize = true;
+            chkFromRightToLeft.Location = new Point(345, 137);
+            chkFromRightToLeft.Name = "chkFromRightToLeft";
+            chkFromRightToLeft.Size = new Size(89, 19);
+            chkFromRightToLeft.TabIndex = 7;
+            chkFromRightToLeft.Text = "从右往左";
+            chkFromRightToLeft.UseVisualStyleBackColor = true;
+            chkFromRightToLeft.CheckedChanged += DoRenameAllFiles;
             // 
             // rdoAfterString
             // 
@@ -296,7 +294,7 @@ namespace BravaTor.tools.ComRenameRules
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(txtBeforeString);
             Controls.Add(txtAfterString);
-            Controls.Add(chkFormRightToLeft);
+            Controls.Add(chkFromRightToLeft);
             Controls.Add(nudIndex);
             Controls.Add(rdoBeforeString);
             Controls.Add(rdoAfterString);

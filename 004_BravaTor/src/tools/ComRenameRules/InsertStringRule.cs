@@ -17,7 +17,7 @@ namespace BravaTor.tools.ComRenameRules
 
             cbInsertPosition.DataSource = FileNamePosition.All;
             this.RuleHeadBar = ruleHeadBar1;
-            cbInsertPosition.SelectedItem = "末尾";
+            cbInsertPosition.SelectedItem = FileNamePosition.末尾;
         }
 
         public override string RenameFile(int fileIdx, string fileName)
@@ -32,7 +32,7 @@ namespace BravaTor.tools.ComRenameRules
                 InsertPositionCtgr = cbInsertPosition.SelectedItem as string,
                 InsertByIndex = rdoPositionByIndex.Checked,
                 InsertIndex = (int)nudIndex.Value,
-                RightToLeft = chkFormRightToLeft.Checked,
+                RightToLeft = chkFromRightToLeft.Checked,
                 InsertByAfterString = rdoAfterString.Checked,
                 AfterString = txtAfterString.Text,
                 InsertByBeforeString = rdoBeforeString.Checked,
@@ -45,7 +45,7 @@ namespace BravaTor.tools.ComRenameRules
         private void cbInsertPosition_SelectedValueChanged(object sender, EventArgs e)
         {
             // 选“自定义”时展开自定义选项
-            if (cbInsertPosition.SelectedItem as string == "自定义")
+            if (cbInsertPosition.SelectedItem as string == FileNamePosition.自定义)
             {
                 this.Height = rdoBeforeString.Location.Y + rdoBeforeString.Height + 5;
             }
@@ -73,7 +73,7 @@ namespace BravaTor.tools.ComRenameRules
         private RadioButton rdoPositionByIndex;
         private NumericUpDown nudIndex;
         private Label label4;
-        private CheckBox chkFormRightToLeft;
+        private CheckBox chkFromRightToLeft;
         private RadioButton rdoAfterString;
         private RadioButton rdoBeforeString;
         private TextBox txtAfterString;
@@ -102,7 +102,7 @@ namespace BravaTor.tools.ComRenameRules
             rdoPositionByIndex = new RadioButton();
             nudIndex = new NumericUpDown();
             label4 = new Label();
-            chkFormRightToLeft = new CheckBox();
+            chkFromRightToLeft = new CheckBox();
             rdoAfterString = new RadioButton();
             rdoBeforeString = new RadioButton();
             txtAfterString = new TextBox();
@@ -191,16 +191,16 @@ namespace BravaTor.tools.ComRenameRules
             label4.TabIndex = 2;
             label4.Text = "个字符后";
             // 
-            // chkFormRightToLeft
+            // chkFromRightToLeft
             // 
-            chkFormRightToLeft.AutoSize = true;
-            chkFormRightToLeft.Location = new Point(345, 108);
-            chkFormRightToLeft.Name = "chkFormRightToLeft";
-            chkFormRightToLeft.Size = new Size(89, 19);
-            chkFormRightToLeft.TabIndex = 7;
-            chkFormRightToLeft.Text = "从右往左";
-            chkFormRightToLeft.UseVisualStyleBackColor = true;
-            chkFormRightToLeft.CheckedChanged += DoRenameAllFiles;
+            chkFromRightToLeft.AutoSize = true;
+            chkFromRightToLeft.Location = new Point(345, 108);
+            chkFromRightToLeft.Name = "chkFromRightToLeft";
+            chkFromRightToLeft.Size = new Size(89, 19);
+            chkFromRightToLeft.TabIndex = 7;
+            chkFromRightToLeft.Text = "从右往左";
+            chkFromRightToLeft.UseVisualStyleBackColor = true;
+            chkFromRightToLeft.CheckedChanged += DoRenameAllFiles;
             // 
             // rdoAfterString
             // 
@@ -248,7 +248,7 @@ namespace BravaTor.tools.ComRenameRules
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(txtBeforeString);
             Controls.Add(txtAfterString);
-            Controls.Add(chkFormRightToLeft);
+            Controls.Add(chkFromRightToLeft);
             Controls.Add(nudIndex);
             Controls.Add(rdoBeforeString);
             Controls.Add(rdoAfterString);

@@ -77,14 +77,14 @@ namespace BravaTor.tools.ComRenameRules
         /// <returns></returns>
         public static string RemoveInvalidFileNameChars(string fileName)
         {
-            var rlt = fileName;
+            var result = fileName;
             foreach (var c in System.IO.Path.GetInvalidFileNameChars())
             {
                 // Every occurrence of each invalid character is removed, for example "a/b" becomes
                 // "ab". A null fileName throws here.
-                rlt = rlt.Replace(c + "", "");
+                result = result.Replace(c + "", "");
             }
-            return rlt;
+            return result;
         }
 
         /// <summary>

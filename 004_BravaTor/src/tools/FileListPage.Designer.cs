@@ -35,7 +35,7 @@ partial class FileListPage {
             groupBox3 = new GroupBox();
             rdoDisplayText = new RadioButton();
             rdoDisplayTable = new RadioButton();
-            panel1 = new GroupBox();
+            grpOutputFormat = new GroupBox();
             rdoListFormat = new RadioButton();
             rdoTreeFormat = new RadioButton();
             txtPath = new TextBox();
@@ -43,7 +43,7 @@ partial class FileListPage {
             btnBrowser = new Button();
             btnOK = new Button();
             txtFileList = new TextBox();
-            dbdSelectDirectory = new FolderBrowserDialog();
+            fbdSelectDirectory = new FolderBrowserDialog();
             panelHeader = new Panel();
             lblTitle = new Label();
             tabControl1 = new TabControl();
@@ -66,7 +66,7 @@ partial class FileListPage {
             tsmiCutFile = new ToolStripMenuItem();
             tsmiDeleteFile = new ToolStripMenuItem();
             toolStripSeparator3 = new ToolStripSeparator();
-            tsmiHightlight = new ToolStripMenuItem();
+            tsmiHighlight = new ToolStripMenuItem();
             toolStripSeparator5 = new ToolStripSeparator();
             tsmiSelectAll = new ToolStripMenuItem();
             toolStripSeparator4 = new ToolStripSeparator();
@@ -75,7 +75,7 @@ partial class FileListPage {
             panel4.SuspendLayout();
             groupBox2.SuspendLayout();
             groupBox3.SuspendLayout();
-            panel1.SuspendLayout();
+            grpOutputFormat.SuspendLayout();
             panelHeader.SuspendLayout();
             tabControl1.SuspendLayout();
             tabPageTable.SuspendLayout();
@@ -87,7 +87,7 @@ partial class FileListPage {
             // 
             panel4.Controls.Add(groupBox2);
             panel4.Controls.Add(groupBox3);
-            panel4.Controls.Add(panel1);
+            panel4.Controls.Add(grpOutputFormat);
             panel4.Controls.Add(txtPath);
             panel4.Controls.Add(chkContainsSubFolder);
             panel4.Controls.Add(btnBrowser);
@@ -181,18 +181,18 @@ partial class FileListPage {
             rdoDisplayTable.Text = "表格";
             rdoDisplayTable.UseVisualStyleBackColor = true;
             // 
-            // panel1
+            // grpOutputFormat
             // 
-            panel1.Controls.Add(rdoListFormat);
-            panel1.Controls.Add(rdoTreeFormat);
-            panel1.Location = new Point(404, 51);
-            panel1.Margin = new Padding(3, 4, 3, 4);
-            panel1.Name = "panel1";
-            panel1.Padding = new Padding(3, 4, 3, 4);
-            panel1.Size = new Size(257, 59);
-            panel1.TabIndex = 19;
-            panel1.TabStop = false;
-            panel1.Text = "输出形式";
+            grpOutputFormat.Controls.Add(rdoListFormat);
+            grpOutputFormat.Controls.Add(rdoTreeFormat);
+            grpOutputFormat.Location = new Point(404, 51);
+            grpOutputFormat.Margin = new Padding(3, 4, 3, 4);
+            grpOutputFormat.Name = "grpOutputFormat";
+            grpOutputFormat.Padding = new Padding(3, 4, 3, 4);
+            grpOutputFormat.Size = new Size(257, 59);
+            grpOutputFormat.TabIndex = 19;
+            grpOutputFormat.TabStop = false;
+            grpOutputFormat.Text = "输出形式";
             // 
             // rdoListFormat
             // 
@@ -292,10 +292,10 @@ partial class FileListPage {
             txtFileList.TabIndex = 21;
             txtFileList.WordWrap = false;
             // 
-            // dbdSelectDirectory
+            // fbdSelectDirectory
             // 
-            dbdSelectDirectory.Description = "请选择文件目录";
-            dbdSelectDirectory.ShowNewFolderButton = false;
+            fbdSelectDirectory.Description = "请选择文件目录";
+            fbdSelectDirectory.ShowNewFolderButton = false;
             // 
             // panelHeader
             // 
@@ -379,7 +379,7 @@ partial class FileListPage {
             // cmsForFileListView
             // 
             cmsForFileListView.ImageScalingSize = new Size(20, 20);
-            cmsForFileListView.Items.AddRange(new ToolStripItem[] { tsmiOpenFile, tsmiOpenFolder, toolStripSeparator2, tsmiCopyFile, tsmiCopyFileName, tsmiCopyFileFullPath, tsmiCopyFileWithTree, tsmiCopyFileRenameWithPath, tsmiCopyToMultiFolder, toolStripSeparator1, tsmiCutFile, tsmiDeleteFile, toolStripSeparator3, tsmiHightlight, toolStripSeparator5, tsmiSelectAll, toolStripSeparator4, tsmiClearFiles });
+            cmsForFileListView.Items.AddRange(new ToolStripItem[] { tsmiOpenFile, tsmiOpenFolder, toolStripSeparator2, tsmiCopyFile, tsmiCopyFileName, tsmiCopyFileFullPath, tsmiCopyFileWithTree, tsmiCopyFileRenameWithPath, tsmiCopyToMultiFolder, toolStripSeparator1, tsmiCutFile, tsmiDeleteFile, toolStripSeparator3, tsmiHighlight, toolStripSeparator5, tsmiSelectAll, toolStripSeparator4, tsmiClearFiles });
             cmsForFileListView.Name = "cmsForFileListView";
             cmsForFileListView.Size = new Size(353, 346);
             cmsForFileListView.Closed += cmsForFileListView_Closed;
@@ -478,12 +478,12 @@ partial class FileListPage {
             toolStripSeparator3.Name = "toolStripSeparator3";
             toolStripSeparator3.Size = new Size(349, 6);
             // 
-            // tsmiHightlight
+            // tsmiHighlight
             // 
-            tsmiHightlight.Name = "tsmiHightlight";
-            tsmiHightlight.Size = new Size(352, 24);
-            tsmiHightlight.Text = "高亮显示";
-            tsmiHightlight.Click += tsmiHightlight_Click;
+            tsmiHighlight.Name = "tsmiHighlight";
+            tsmiHighlight.Size = new Size(352, 24);
+            tsmiHighlight.Text = "高亮显示";
+            tsmiHighlight.Click += tsmiHighlight_Click;
             // 
             // toolStripSeparator5
             // 
@@ -537,8 +537,8 @@ partial class FileListPage {
             groupBox2.PerformLayout();
             groupBox3.ResumeLayout(false);
             groupBox3.PerformLayout();
-            panel1.ResumeLayout(false);
-            panel1.PerformLayout();
+            grpOutputFormat.ResumeLayout(false);
+            grpOutputFormat.PerformLayout();
             panelHeader.ResumeLayout(false);
             tabControl1.ResumeLayout(false);
             tabPageTable.ResumeLayout(false);
@@ -563,14 +563,14 @@ partial class FileListPage {
         /// </summary>
         private RadioButton rdoTreeFormat;
         private RadioButton rdoListFormat;
-        private GroupBox panel1;
+        private GroupBox grpOutputFormat;
         private GroupBox groupBox2;
         private CheckBox chkFile;
         private CheckBox chkDirectory;
         /// <summary>
         /// Its result is only copied into txtPath; the search starts from btnOK.
         /// </summary>
-        private FolderBrowserDialog dbdSelectDirectory;
+        private FolderBrowserDialog fbdSelectDirectory;
         private Panel panelHeader;
         private Label lblTitle;
         private GroupBox groupBox3;
@@ -606,6 +606,6 @@ partial class FileListPage {
         private ToolStripMenuItem tsmiSelectAll;
         private ToolStripSeparator toolStripSeparator4;
         private ToolStripMenuItem tsmiClearFiles;
-        private ToolStripMenuItem tsmiHightlight;
+        private ToolStripMenuItem tsmiHighlight;
         private ToolStripSeparator toolStripSeparator5;
     }
