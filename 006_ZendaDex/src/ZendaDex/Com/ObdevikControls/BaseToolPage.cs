@@ -56,21 +56,23 @@ public class BaseToolPage : UserControl
             Enabled = false;
             StatusTips.Text = $"{ToolName} -- 此工具为专业版功能，需要购买授权后才可以使用。";
             // The badge is created and added once, so repeated shows never stack a second label.
-            if (_lblVipFlag == null)
+            switch (_lblVipFlag)
             {
-                _lblVipFlag = new Label
-                {
-                    Dock = DockStyle.Right,
-                    Text = "VIP",
-                    BackColor = Color.Azure,
-                    ForeColor = Color.Goldenrod,
-                    AutoSize = true,
-                    Font = new Font("Microsoft YaHei UI", 9F, FontStyle.Bold, GraphicsUnit.Point)
-                };
-                HeadPanel.Controls.Add(_lblVipFlag);
-                // Index zero puts the badge at the front of the z-order, so right docking lays
-                // it out before the other docked children.
-                HeadPanel.Controls.SetChildIndex(_lblVipFlag, 0);
+                case null:
+                    _lblVipFlag = new Label
+                    {
+                        Dock = DockStyle.Right,
+                        Text = "VIP",
+                        BackColor = Color.Azure,
+                        ForeColor = Color.Goldenrod,
+                        AutoSize = true,
+                        Font = new Font("Microsoft YaHei UI", 9F, FontStyle.Bold, GraphicsUnit.Point)
+                    };
+                    HeadPanel.Controls.Add(_lblVipFlag);
+                    // Index zero puts the badge at the front of the z-order, so right docking lays
+                    // it out before the other docked children.
+                    HeadPanel.Controls.SetChildIndex(_lblVipFlag, 0);
+                    break;
             }
         }
     }
